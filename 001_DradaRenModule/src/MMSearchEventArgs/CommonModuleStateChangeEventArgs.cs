@@ -1,0 +1,31 @@
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class CommonModuleStateChangeEventArgs : MMSearchEventArgs
+    {
+        private ModuleInterface currentModule;
+        private ModuleState originalState;
+        private ModuleState currentState;
+
+        public ModuleState OriginalState
+        {
+            get
+            {
+                return originalState;
+            }
+        }
+
+        public ModuleState CurrentState
+        {
+            get
+            {
+                return currentState;
+            }
+        }
+
+        public ModuleInterface CurrentModule
+        {
+            get { return currentModule; }
+        }   
+    
+    }
+}

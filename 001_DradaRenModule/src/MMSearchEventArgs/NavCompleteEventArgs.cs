@@ -1,0 +1,13 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public enum NavigitionCompleteReason { AllComplete, Stoped, Other };
+
+    public class NavCompleteEventArgs : NavModuleEventArgsBase
+    {
+        private NavigitionCompleteReason reason;
+
+        public NavigitionCompleteReason Reason { get { return reason; } set { reason = value; } }
+    }
+}

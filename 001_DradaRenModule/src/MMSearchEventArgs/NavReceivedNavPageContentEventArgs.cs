@@ -1,0 +1,27 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class NavReceivedNavPageContentEventArgs : NavModuleEventArgsBase
+    {
+        private int curPageNo;
+        private string navUrl;
+        private string receivedContent;
+
+        public int CurPageNo
+        {
+            get { return curPageNo; }
+        }
+
+        public string NavUrl
+        {
+            get { return navUrl; }
+        }
+
+        public string ReceivedContent
+        {
+            get { return receivedContent; }
+        }
+
+    }
+}

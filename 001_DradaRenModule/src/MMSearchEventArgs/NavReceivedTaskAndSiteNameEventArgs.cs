@@ -1,0 +1,16 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class NavReceivedTaskAndSiteNameEventArgs : NavModuleEventArgsBase
+    {
+        private bool success = false;
+
+        public bool Success
+        {
+            get { return success; }
+        }
+
+
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class NavReceivedUrlEventArgs : NavModuleEventArgsBase
+    {
+        private Dictionary<int, string> searchCondinitionDic;
+        private int curPageNo;
+        private string urlPattern;
+        private string url;
+
+
+        public Dictionary<int, string> SearchCondinitionDic
+        {
+            get { return searchCondinitionDic; }
+        }
+
+        public int CurPageNo
+        {
+            get { return curPageNo; }
+        }
+
+        public string UrlPattern
+        {
+            get { return urlPattern; }
+        }
+
+        public string Url
+        {
+            get { return url; }
+        }
+
+    }
+}

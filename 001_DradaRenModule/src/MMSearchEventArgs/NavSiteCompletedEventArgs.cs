@@ -1,0 +1,15 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class NavSiteCompletedEventArgs : NavModuleEventArgsBase
+    {
+        private int lastPageNo;
+
+        public int LastPageNo
+        {
+            get { return lastPageNo; }
+        }
+
+    }
+}

@@ -1,0 +1,21 @@
+using DradaRen.Infrastructure.SerchTasks;
+using DradaRen.Infrastructure.OutPutDatas;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class SearcherBeginGatherContentEventArgs : SearcherModuleEventArgsBase
+    {
+        private NavPageOutPutData blockData;
+        private int threadID;
+
+        public int ThreadID
+        {
+            get { return threadID; }
+        }
+
+        public NavPageOutPutData BlockData
+        {
+            get { return blockData; }
+        }
+    }
+}

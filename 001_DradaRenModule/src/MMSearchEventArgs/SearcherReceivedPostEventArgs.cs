@@ -1,0 +1,20 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class SearcherReceivedPostEventArgs : SearcherModuleEventArgsBase
+    {
+        private string url;
+        private string receivedPostBytes;
+
+        public string Url
+        {
+            get { return url; }
+        }
+
+        public string ReceivedPost
+        {
+            get { return receivedPostBytes; }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using DradaRen.Infrastructure.SerchTasks;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public enum TaskStopedReason { NormalComplete, ManualStop, Trial, Other }
+
+    public class TaskStopedEventArgs : ModuleEventArgs
+    {
+        private TaskStopedReason reason;
+
+        public TaskStopedReason Reason
+        {
+            get { return reason; }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using DradaRen.Infrastructure.SerchTasks;
+using DradaRen.Infrastructure.OutPutDatas;
+
+namespace DradaRen.Module.MMSearchEventArgs
+{
+    public class ValidationEventArgs : ModuleEventArgs
+    {
+        private ValidationerOutPutData validationData;
+
+        public ValidationerOutPutData ValidationData
+        {
+            get { return validationData; }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace DradaRen.Module
+{
+    public enum ManagerState { StartRunning, Running, StartStopping, Stoped }
+}

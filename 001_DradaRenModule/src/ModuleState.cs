@@ -1,0 +1,4 @@
+namespace DradaRen.Module
+{
+    public enum ModuleState { Running, StartStopping, Stoped }
+}

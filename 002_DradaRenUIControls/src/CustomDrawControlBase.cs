@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.ExceptionServices;
+
+namespace DradaRen.UI.Controls
+{
+    [ToolboxItem(false)]
+    public class CustomDrawControlBase : Control
+    {
+        protected static int controlIndex = 0;
+    }
+}

@@ -1,0 +1,99 @@
+/*
+ * A user control made of an inner TextBox and a Button, with a tip string, a colour for the
+ * unfocused state and a border colour. Text reads the inner TextBox. Its own ButtonClick and
+ * TextChanged events keep subscribers in private delegate fields through explicit add and remove
+ * accessors.
+ */
+using System;
+using DradaRen.UI.ResourceManager;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DradaRen.UI.Controls.MyTextBoxEx
+{
+    public class MyTextBoxEx : UserControl
+    {
+        private System.ComponentModel.IContainer components;
+        private TextBox textBox1;
+        private Button button1;
+        private Color boundColor;
+
+        private string defaultText;
+        private Color noFocusColor;
+        private EventHandler<TextChangedArgs> buttonClickHandler;
+        private EventHandler<TextChangedArgs> textChangedHandler;
+
+        public event EventHandler<TextChangedArgs> ButtonClick
+        {
+            add
+            {
+                // Delegate.Combine on a null field returns the new handler, and Delegate.Remove
+                // returns null once the last handler is removed, so the field is null whenever
+                // nobody listens.
+                this.buttonClickHandler = (EventHandler<TextChangedArgs>)Delegate.Combine(this.buttonClickHandler, value);
+            }
+            remove
+            {
+                this.buttonClickHandler = (EventHandler<TextChangedArgs>)Delegate.Remove(this.buttonClickHandler, value);
+            }
+        }
+        public string TipString
+        {
+            get
+            {
+                return defaultText;
+            }
+        }
+        public Color NoFocusColor
+        {
+            get
+            {
+                return noFocusColor;
+            }
+        }
+        public Color BorderColor
+        {
+            get
+            {
+                return boundColor;
+            }
+        }
+        public override Color BackColor
+        {
+            get
+            {
+                return base.BackColor;
+            }
+        }
+
+        public override string Text
+        {
+            get
+            {
+                // Reads the inner TextBox, not the UserControl's own Text.
+                return this.textBox1.Text;
+            }
+        }
+
+        /// <summary>
+        /// Declared with a different handler type, this event hides the inherited TextChanged. Code
+        /// that holds the control as Control or UserControl subscribes to the base event instead of
+        /// this one.
+        /// </summary>
+        public event EventHandler<TextChangedArgs> TextChanged
+        {
+            add
+            {
+                this.textChangedHandler = (EventHandler<TextChangedArgs>)Delegate.Combine(this.textChangedHandler, value);
+            }
+            remove
+            {
+                this.textChangedHandler = (EventHandler<TextChangedArgs>)Delegate.Remove(this.textChangedHandler, value);
+            }
+        }
+
+        bool searchState = false;
+    }
+}

@@ -1,0 +1,38 @@
+/*
+ * Base popup surface owned by a MyDownButtonBase, which creates it in CreatePopupForm; Close hides
+ * it and then disposes it.
+ */
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DradaRen.UI.Controls
+{
+    [ToolboxItem(false)]
+    public class PopupContainerBase : ScrollableControl
+    {
+        protected MyDownButtonBase owner;
+        protected StringFormat format;
+
+        internal bool shouldDisplay;
+
+        public void Close()
+        {
+            this.Visible = false;
+            base.Dispose();
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams createParams = base.CreateParams;
+                // Sets bit 0x80 in the extended style and clears bit 0x40000000 in the style,
+                // leaving every other bit as the base class set it.
+                createParams.ExStyle |= 0x80;
+                createParams.Style &= ~0x40000000;
+                return createParams;
+            }
+        }
+    }
+}

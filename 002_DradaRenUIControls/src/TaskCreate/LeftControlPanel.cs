@@ -1,0 +1,131 @@
+using DradaRen;
+using DradaRen.Module;
+using DradaRen.Module.ModuleManage;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DradaRen.UI.Controls.TaskCreate
+{
+    /// <summary>
+    /// 左边滚动任务列表
+    /// </summary>
+    public partial class LeftControlPanel : UserControl
+    {
+        private System.ComponentModel.IContainer components;
+        private myPanel myPanel1;
+        private myPanel myPanel2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labRecordNums;
+        private System.Windows.Forms.Label labTaskNums;
+        private System.Windows.Forms.Label label2;
+        private UserLoginStateControlEx userLoginStateControlEx1;
+        private System.Windows.Forms.Panel panel1;
+        private myPanel pnlRun;
+        private System.Windows.Forms.Label labRun;
+        private myPanel pnlComplete;
+        private System.Windows.Forms.Label labCompleted;
+        private myPanel pnlCtlContain;
+        private TaskListControlEx4 taskListCtl;
+        private System.Windows.Forms.PictureBox pictureBox1;
+
+        private LoginState loginState;
+        private string userName;
+        private bool isVip;
+
+        private ManagerTaskItem selectedItem;
+
+        private bool isExpand;
+
+        private static string noCompletedText = "未完成";
+        private static string completedText = "已完成";
+
+        private int taskNum;
+
+        private int searchedRecordNum;
+
+#region 属性
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+        }
+        public System.ComponentModel.BindingList<DradaRen.Module.ManagerTaskItem> TaskList
+        {
+            get { return taskListCtl.Items; }
+        }
+        public System.ComponentModel.BindingList<DradaRen.Module.ManagerTaskItem> DisplayedTaskList
+        {
+            get { return taskListCtl.DisplayItems; }
+        }
+        public ManagerTaskItem SelectedItem
+        {
+            get { return taskListCtl.SelectedItem; }
+            set { taskListCtl.SelectedItem = value; }
+        }
+
+        public int RecordNum
+        {
+            get { return searchedRecordNum; }
+        }
+
+        public int TaskNum
+        {
+            get { return taskNum; }
+        }
+
+        public LoginState LoginState
+        {
+            get { return userLoginStateControlEx1.LoginState; }
+        }
+
+        public string UserName
+        {
+            get { return userLoginStateControlEx1.UserName; }
+        }
+
+        public bool IsVip
+        {
+            get { return userLoginStateControlEx1.IsVip; }
+        }
+
+        public bool CanFireSearchEvent
+        {
+            get { return taskListCtl.Enabled; }
+        }
+
+#endregion
+        public event EventHandler<RequestUserInfoEventArgs> RequestDisplayUserInfo;
+        public event EventHandler RequestCloseUserInfo;
+        public event EventHandler RequestLogin;
+        public event EventHandler RequestLoginOut;
+        public event EventHandler RequestVipInfo;
+        public event EventHandler RequestReg;
+        public event EventHandler<TaskListItemEventArgs> ItemMouseClick;
+        public event EventHandler<ItemCommandBtnMouseClickEventArgs> ItemCommandBtnMouseClick;
+        public event EventHandler ItemListChanged;
+
+        private void panel1_Resize(object sender, EventArgs e)
+        {
+
+        }
+
+        public void ScrollItemToView(ManagerTaskItem item)
+        {
+            
+           taskListCtl.ScrollItemToView(item);
+        }
+        public void ScrollToFirstItem()
+        {
+            taskListCtl.ScrollToFirstItem();
+        }
+        public void ScrollToSelectedItem()
+        {
+            taskListCtl.ScrollToSelectedItem();
+        }
+        public ManagerTaskItem FindItem(Guid id)
+        {
+            return taskListCtl.FindItem(id);
+        }
+    }
+}

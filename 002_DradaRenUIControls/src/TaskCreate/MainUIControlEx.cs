@@ -1,0 +1,256 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Threading;
+using Transitions;
+using DradaRen;
+using DradaRen.Module.MMSearchEventArgs;
+using DradaRen.UI.Controls.Dialog;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using DradaRen.Infrastructure;
+using DradaRen.Infrastructure.Site;
+using DradaRen.Infrastructure.SerchTasks;
+using DradaRen.Module.ModuleManage;
+using DradaRen.Module.ExceptionManage;
+using DradaRen.UI.Controls.MyTextBoxEx;
+using org.in2bits.MyXls;
+using DradaRen.Module.MySerciveTasks;
+
+namespace DradaRen.UI.Controls.TaskCreate
+{
+    /// <summary>
+    /// 用于任务管理的任务项
+    /// </summary>
+    [Serializable]
+    public class TaskListItem: System.ComponentModel.INotifyPropertyChanged
+    {
+        private String title;
+        private String groupTitle;
+        private String descript;
+
+        private DateTime createTime;
+        private TaskListControlItemState state;
+
+        private  Guid taskID;
+        private  Guid groupID;
+        private static int taskIndex;
+
+        private int recordNum;
+
+        private bool completed;
+
+        /// <summary>
+        /// 记录数
+        /// </summary>
+        public int RecordNum
+        {
+            get { return recordNum; }
+        }
+        /// <summary>
+        /// 标题
+        /// </summary>
+        public String Title
+        {
+            get { return title; }
+        }
+
+
+        /// <summary>
+        /// 分组项的分组标题
+        /// </summary>
+        public String GroupTitle
+        {
+            get { return groupTitle; }
+        }
+        /// <summary>
+        /// 任务项的任务Id
+        /// </summary>
+        public Guid TaskID
+        {
+            get { return taskID; }
+        }
+        /// <summary>
+        /// 分组项的分组 Id
+        /// </summary>
+        public Guid GroupID
+        {
+            get { return groupID; }
+        }
+
+        /// <summary>
+        /// 详细描述
+        /// </summary>
+        public string Descript
+        {
+            get { return descript; }
+        }
+        /// <summary>
+        /// 项的当前状态
+        /// </summary>
+        public TaskListControlItemState State
+        {
+            get { return state; }
+        }
+        /// <summary>
+        /// 列表项的创建时间
+        /// </summary>
+        public DateTime CreateTime
+        {
+            get { return createTime; }
+        }
+        /// <summary>
+        /// 该任务是否已完成
+        /// </summary>
+        public bool Completed
+        {
+            get { return completed; }
+        }
+
+        public override string ToString()
+        {
+            return title;
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    }
+
+    /// <summary>
+    /// UI容器
+    /// </summary>
+    public partial class MainUIControlEx : System.Windows.Forms.UserControl
+    {
+        private System.ComponentModel.IContainer components;
+        private myPanel pnlLeftControlPanel;
+        private LeftControlPanel leftControlPanel1;
+        private HeaderControl headerControl1;
+        private myPanel pnlBottom;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private SearchControl searchControl1;
+        private System.Windows.Forms.Label labUpdateMsg;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timer2;
+        private FlashControlBase contain;
+        private FlashControlBase contain2;
+        private SelectSiteControlEx2 selectSiteCtl;
+        private DataManagerControlEx exportCtl;
+        private UserLoginControlEx loginCtl;
+        private UserInfoControl userCtl;
+        private DisplayTaskControl smallMsgCtl;
+        private DisplayTaskControl tooManyDataCtl;
+        private DradaRen.SoftUpdateManager.SoftUpdateManager updateManager;
+        private DradaRen.MessageManager.MessageManager msgManager;
+        private DradaRen.UserManagement.UserManagerEx userManager;
+        private DradaRen.UserManagement.ConnectManager connManager;
+        private DradaRen.UserRegManager.RegManager regManager;
+        private Dictionary<string, string> userNameAndPass;
+        private DradaRen.UI.Controls.Dialog.UpdateSoftForm updateFrm;
+        private int maxTrialRecordNum;
+        private int updateInternal;
+        private int maxDataRecordNum;
+        private string regUserName;
+        private string regPassWord;
+        private string findUserName;
+        private string findPassWord;
+        private string loginUserName;
+        private string loginPassWord;
+        private Guid currentTaskID;
+        private Guid currentGroupID;
+
+        private int maxID;
+        private int minID;
+
+        private int curPageNo;
+        private int recordNum;
+        private int pageSize;
+
+        /// <summary>
+        /// 存放可以匹配的字段类型的集合
+        /// </summary>
+        private List<String> canMatchFields;
+
+        private PageNoType pageType;
+
+        private bool resetFilter;
+
+        private bool showUserInfo;
+
+        private static int newFileIndex = 1;
+
+        private bool containVisible;
+
+        private bool containVisible2;
+
+        private bool recivedTrialMsg;
+
+        private bool recivedSoftString;
+
+        private BuyControl buyCtl;
+        private DisclaimerControl disCtl;
+
+        #region 初始化相关代码
+        private void InitializeSmallMsgCtl()
+        {
+            smallMsgCtl = new DisplayTaskControl();
+        }
+      #endregion
+
+        #region 辅助程序
+
+        private void leftControlPanel1_RequestVipInfo(object sender, System.EventArgs e)
+        {
+        }
+
+
+        private void searchControl1_StopAllBtnClick(object sender, System.EventArgs e)
+        {
+            DradaRen.Module.TaskManager.StopAll(DradaRen.Module.MMSearchEventArgs.TaskStopedReason.StopByUser);
+        }
+
+
+        private void contain_HideContainer2(object sender, System.EventArgs e)
+        {
+            GradualHideControl2();
+        }
+
+        private void updateManager_EndUpdate(object sender, DradaRen.SoftUpdateManager.UpdateEventArgs e)
+        {
+            this.DisplayUpdateMsg("在线更新完成,重启软件即可应用更新。");
+        }
+
+        private void updateManager_BeginUpdate(object sender, DradaRen.SoftUpdateManager.UpdateEventArgs e)
+        {
+            this.DisplayUpdateMsg("正在更新软件...");
+        }
+
+
+        private static void BeginLoadTaskItems()
+        {
+            DradaRen.Module.TaskManager.BeginLoadTaskItems();
+        }
+
+        private void BeginCheckVipExpired()
+        {
+            timer1.Start();
+        }
+
+        private void headerControl1_AboutUs(object sender, System.EventArgs e)
+        {
+ 
+        }
+
+        private void headerControl1_DataAll(object sender, System.EventArgs e)
+        {
+            
+        }
+
+        private void headerControl1_VideoCourse(object sender, System.EventArgs e)
+        {
+ 
+        }
+
+        #endregion
+    }
+}

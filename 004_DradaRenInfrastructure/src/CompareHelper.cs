@@ -1,0 +1,20 @@
+#region NameSpaces
+
+using DradaRen.Utility;
+using DradaRen.Infrastructure.Rules;
+using System.Data.OleDb;
+using DradaRen.Compare.Histories;
+using DradaRen.Infrastructure.OutPutDatas;
+
+#endregion
+
+
+namespace DradaRen.Infrastructure
+{
+    /// <summary>
+    /// 比较工具
+    /// </summary>
+    public class CompareHelper
+    {
+    }
+}
