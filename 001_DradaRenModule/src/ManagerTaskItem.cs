@@ -14,6 +14,15 @@ namespace DradaRen.Module
         int recordNum;
         bool isCompleted;
 
+        public ManagerTaskItem(Task task, int recordNum, bool isCompleted)
+        {
+            this.task = task;
+            this.recordNum = recordNum;
+            this.isCompleted = isCompleted;
+            this.runState = new TaskRunStateWraper();
+            this.savedState = true;
+        }
+
         public Task TaskItem
         {
             get { return task; }

@@ -3,28 +3,14 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Reflection;
 using System.IO;
+using System.Data;
 using System.Data.SqlTypes;
 
 using DradaRen.Helper;
-using DradaRen.Infrastructure.HTTP;
-using DradaRen.Infrastructure.Exceptions;
-using DradaRen.Infrastructure.Contexts;
-using DradaRen.Infrastructure.Items;
-using DradaRen.Infrastructure.ObjectAccess;
+using DradaRen.Infrastructure;
 using DradaRen.Infrastructure.OutPutDatas;
 using DradaRen.Infrastructure.SerchTasks;
-using DradaRen.Infrastructure.Selectors;
-using DradaRen.Infrastructure.Util;
 using DradaRen.Infrastructure.Rules;
-using DradaRen.Module.Navigition;
-using DradaRen.Module.Searchers;
-using DradaRen.Module.Extractors;
-using DradaRen.Module.Validators;
-using DradaRen.Module.Savers;
-using DradaRen.Module.Others;
-using DradaRen.Infrastructure.DataStructs;
-using DradaRen.Module.Emails.Senders;
-using DradaRen.Module.Emails.Receivers;
 using System.Data.Odbc;
 using System.Xml.Serialization;
 
@@ -234,6 +220,10 @@ namespace DradaRen.Module
 
         public static DbHelper Db
         {
+            get
+            {
+                return db;
+            }
             set
             {
                 db = value;
@@ -531,6 +521,103 @@ namespace DradaRen.Module
             TaskManager.StopAll(MMSearchEventArgs.TaskStopedReason.ManualStop);
         }
 
+        public static void StopTask(Task task, MMSearchEventArgs.TaskStopedReason reason)
+        {
+            ManagerTaskItem item = FindTaskItem(task.TaskID);
+            if (item == null || item.RunState.State != TaskState.Running)
+            {
+                return;
+            }
+            item.RunState.State = TaskState.Stop;
+            lock (runingTaskNumLock)
+            {
+                runingTaskNum = Math.Max(0, runingTaskNum - 1);
+            }
+            Tag tag = new Tag();
+            tag.TaskID = task.TaskID;
+            foreach (ModuleInterface module in moduleList.ToArray())
+            {
+                module.RemovePutDatas(tag);
+            }
+            string siteName = task.RuleNames != null && task.CurrentSiteIndex < task.RuleNames.Length ? task.RuleNames[task.CurrentSiteIndex] : null;
+            if (canFireEvent && TaskStoped != null)
+            {
+                TaskStoped(null, new MMSearchEventArgs.TaskStopedEventArgs(task.TaskID, siteName, "TaskManager", reason));
+            }
+        }
+
+        public static void StopAll(MMSearchEventArgs.TaskStopedReason reason)
+        {
+            SetManagerState(ManagerState.StartStopping);
+            foreach (ManagerTaskItem item in taskItems.ToArray())
+            {
+                if (item.RunState.State == TaskState.Running)
+                {
+                    TaskManager.StopTask(item.TaskItem, reason);
+                }
+            }
+            SetManagerState(ManagerState.Stoped);
+        }
+
+        private static void SetManagerState(ManagerState state)
+        {
+            managerState = state;
+            if (canFireEvent && TaskManagerStateChanged != null)
+            {
+                TaskManagerStateChanged(null, new MMSearchEventArgs.CommonManagerStateChangeEventArgs(state));
+            }
+        }
+
+        #endregion
+
+        #region 模块状态
+
+        public static ModuleState GetModuleState(ModuleInterface module)
+        {
+            lock (moduleList)
+            {
+                int index = moduleList.IndexOf(module);
+                return index < 0 ? ModuleState.Stoped : moduleStateList[index];
+            }
+        }
+
+        public static void SetModuleState(ModuleInterface module, ModuleState state)
+        {
+            ModuleState original;
+            lock (moduleList)
+            {
+                int index = moduleList.IndexOf(module);
+                if (index < 0)
+                {
+                    moduleList.Add(module);
+                    moduleStateList.Add(ModuleState.Stoped);
+                    index = moduleList.Count - 1;
+                }
+                original = moduleStateList[index];
+                moduleStateList[index] = state;
+            }
+            if (canFireEvent && ModuleStateChanged != null)
+            {
+                ModuleStateChanged(null, new MMSearchEventArgs.CommonModuleStateChangeEventArgs(module, original, state));
+            }
+        }
+
+        internal static void OnBeginProcessData(MMSearchEventArgs.CommonBeginProcessDataEventArgs e)
+        {
+            if (canFireEvent && BeginProcessData != null)
+            {
+                BeginProcessData(null, e);
+            }
+        }
+
+        internal static void OnEndProcessData(MMSearchEventArgs.CommonEndProcessDataEventArgs e)
+        {
+            if (canFireEvent && EndProcessData != null)
+            {
+                EndProcessData(null, e);
+            }
+        }
+
         #endregion
 
         #region Task操作 [2011-5-24]
@@ -546,6 +633,109 @@ namespace DradaRen.Module
         public static void DeleteTaskFromDB(Task task)
         {
             TaskManager.DeleteTaskFromDB(task.TaskID);
+        }
+
+        public static void DeleteTaskFromDB(Guid taskID)
+        {
+            lock (dbLock)
+            {
+                db.ExecuteNonQuery("DELETE FROM " + TaskTableName + " WHERE TaskID = ?", taskID);
+            }
+            ManagerTaskItem item = FindTaskItem(taskID);
+            if (item != null)
+            {
+                muxTaskItems.WaitOne();
+                taskItems.Remove(item);
+                muxTaskItems.ReleaseMutex();
+            }
+            if (canFireEvent && TaskDeleted != null)
+            {
+                TaskDeleted(null, new MMSearchEventArgs.TaskDeletedEventArgs(taskID));
+            }
+        }
+
+        private static ManagerTaskItem FindTaskItem(Guid taskID)
+        {
+            muxTaskItems.WaitOne();
+            ManagerTaskItem item = taskItems.Find(i => i.TaskItem.TaskID == taskID);
+            muxTaskItems.ReleaseMutex();
+            return item;
+        }
+
+        public static void BeginLoadTaskItems()
+        {
+            Thread thread = new Thread(LoadTaskItems);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private static void LoadTaskItems()
+        {
+            DataTable table;
+            lock (dbLock)
+            {
+                table = db.FillTable("SELECT t.TaskID, t.Title, t.TaskData, t.Completed, (SELECT COUNT(*) FROM " + defaultDataTableName
+                    + " r WHERE r.CompTaskID = t.TaskID) AS RecordNum FROM " + TaskTableName + " t");
+            }
+            List<ManagerTaskItem> items = new List<ManagerTaskItem>();
+            foreach (DataRow row in table.Rows)
+            {
+                Task task = (Task)ByteConvertHelper.Bytes2Object((byte[])row["TaskData"]);
+                items.Add(new ManagerTaskItem(task, Convert.ToInt32(row["RecordNum"]), Convert.ToBoolean(row["Completed"])));
+            }
+            muxTaskItems.WaitOne();
+            taskItems.Clear();
+            taskItems.AddRange(items);
+            muxTaskItems.ReleaseMutex();
+            if (canFireEvent && ManagerTaskItemsLoaded != null)
+            {
+                ManagerTaskItemsLoaded(null, new ManagerTaskItemsLoadedEventArgs(table));
+            }
+        }
+
+        #endregion
+
+        #region 数据表 
+
+        /// <summary>
+        /// 任务表名称
+        /// </summary>
+        public const string TaskTableName = "TaskInfo";
+
+        /// <summary>
+        /// 创建缺少的任务表与记录表，记录表的字段来自CompanyInfo的Rule特征
+        /// </summary>
+        public static void Initialize()
+        {
+            List<string> columns = new List<string>();
+            foreach (PropertyInfo property in typeof(CompanyInfo).GetProperties())
+            {
+                RuleAttribute rule = (RuleAttribute)Attribute.GetCustomAttribute(property, typeof(RuleAttribute));
+                if (rule != null)
+                {
+                    columns.Add(rule.DbFieldName + " " + GetDbType(rule));
+                }
+            }
+            lock (dbLock)
+            {
+                db.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + TaskTableName
+                    + " (TaskID CHAR(36) PRIMARY KEY, Title VARCHAR(255), TaskData BLOB, Completed BIT NOT NULL DEFAULT 0)");
+                db.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + defaultDataTableName + " (" + string.Join(", ", columns.ToArray()) + ")");
+            }
+            isInitialize = true;
+        }
+
+        private static string GetDbType(RuleAttribute rule)
+        {
+            if (rule.DbFieldName == "SortID")
+            {
+                return "INTEGER PRIMARY KEY";
+            }
+            string type = rule.FieldType == typeof(string) ? "VARCHAR(" + rule.TextLength + ")"
+                : rule.FieldType == typeof(Guid) ? "CHAR(36)"
+                : rule.FieldType == typeof(bool) ? "BIT"
+                : rule.FieldType == typeof(DateTime) ? "DATETIME" : "INTEGER";
+            return rule.CanNull ? type : type + " NOT NULL";
         }
 
         #endregion

@@ -7,10 +7,6 @@ namespace DradaRen.Module.NavigitionModule
     #region
 
     using DradaRen.Infrastructure;
-    using DradaRen.Infrastructure.Assist;
-    using DradaRen.Infrastructure.AttachedFile;
-    using DradaRen.Infrastructure.Filters;
-    using DradaRen.Infrastructure.Importer;
     using DradaRen.Infrastructure.SerchTasks;
     using DradaRen.Module.MMSearchEventArgs;
 
@@ -27,6 +23,16 @@ namespace DradaRen.Module.NavigitionModule
         static NavigitionModule()
         {
             global::mirimexapplib.Startup();
+        }
+
+        /// <summary>
+        /// 当前任务位置
+        /// </summary>
+        private int taskIndex;
+
+        public NavigitionModule()
+        {
+            TaskManager.TaskDeleted += TaskManager_TaskDeleted;
         }
 
         private string[] GetHeaders(Task curTask)

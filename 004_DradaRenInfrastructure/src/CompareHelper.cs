@@ -1,9 +1,7 @@
 #region NameSpaces
 
-using DradaRen.Utility;
 using DradaRen.Infrastructure.Rules;
 using System.Data.OleDb;
-using DradaRen.Compare.Histories;
 using DradaRen.Infrastructure.OutPutDatas;
 
 #endregion

@@ -41,6 +41,17 @@ namespace DradaRen.Infrastructure
         }
 
         /// <summary>
+        /// 根据错误组件名称及错误方法名称新建一个错误报告
+        /// </summary>
+        /// <param name="moduleName">错误产生的模块名称</param>
+        /// <param name="methodName">错误产生的方法名称</param>
+        public ErrorInfo(string moduleName, string methodName)
+        {
+            this.ModuleName = moduleName;
+            this.MethodName = methodName;
+        }
+
+        /// <summary>
         /// 根据指定的错误组件名称及错误方法名称新建一个错误报告
         /// </summary>
         /// <param name="moduleName">错误产生的模块名称</param>

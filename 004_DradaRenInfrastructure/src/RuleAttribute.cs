@@ -130,5 +130,30 @@ namespace DradaRen.Infrastructure
             set { category = value; }
         }
         #endregion
+
+        #region 构造
+        /// <summary>
+        /// 新建一个字段特征标记
+        /// </summary>
+        /// <param name="canMatch">是否可被搜索</param>
+        /// <param name="chinaName">中文名称</param>
+        /// <param name="dbFieldName">数据库字段名称</param>
+        /// <param name="fieldType">字段类型</param>
+        /// <param name="textLength">文本长度</param>
+        /// <param name="canNull">是否可为空</param>
+        /// <param name="fieldIndex">字段编号</param>
+        /// <param name="categroy">所属分组</param>
+        public RuleAttribute(bool canMatch, string chinaName, string dbFieldName, Type fieldType, int textLength, bool canNull, int fieldIndex, string categroy)
+        {
+            this.canMatch = canMatch;
+            this.chinaName = chinaName;
+            this.dbFieldName = dbFieldName;
+            this.fieldType = fieldType;
+            this.textLength = textLength;
+            this.canNull = canNull;
+            this.fieldIndex = fieldIndex;
+            this.category = categroy;
+        }
+        #endregion
     }
 }

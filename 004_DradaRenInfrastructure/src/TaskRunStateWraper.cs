@@ -17,7 +17,17 @@ namespace DradaRen.Infrastructure
         /// <summary>
         /// 任务状态
         /// </summary>
-        public TaskState State { get { return state; } }
+        public TaskState State
+        {
+            get { return state; }
+            set
+            {
+                if (state == value) return;
+                state = value;
+                if (PropertyChanged != null)
+                    PropertyChanged(this, new PropertyChangedEventArgs("State"));
+            }
+        }
         /// <summary>
         /// 属性变更检查
         /// </summary>

@@ -16,5 +16,11 @@ namespace DradaRen.Module.MMSearchEventArgs
         {
             get { return inputData; }
         }
+
+        public CommonBeginProcessDataEventArgs(ModuleInterface module, OutPutDataBase inputData)
+        {
+            this.module = module;
+            this.inputData = inputData;
+        }
     }
 }

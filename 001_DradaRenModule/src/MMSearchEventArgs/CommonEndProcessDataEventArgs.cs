@@ -7,6 +7,7 @@ namespace DradaRen.Module.MMSearchEventArgs
         OutPutDataBase inputData;
         OutPutDataBase[] outPutDatas;
         ModuleInterface module;
+        DradaRen.Infrastructure.ErrorInfo error;
 
         public OutPutDataBase InputData
         {
@@ -28,5 +29,13 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return module; }
         }	
 
+
+        public CommonEndProcessDataEventArgs(ModuleInterface module, OutPutDataBase inputData, OutPutDataBase[] outPutDatas, DradaRen.Infrastructure.ErrorInfo error)
+        {
+            this.module = module;
+            this.inputData = inputData;
+            this.outPutDatas = outPutDatas;
+            this.error = error;
+        }
     }
 }

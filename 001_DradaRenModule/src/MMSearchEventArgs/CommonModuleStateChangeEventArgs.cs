@@ -27,5 +27,12 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return currentModule; }
         }   
     
+
+        public CommonModuleStateChangeEventArgs(ModuleInterface currentModule, ModuleState originalState, ModuleState currentState)
+        {
+            this.currentModule = currentModule;
+            this.originalState = originalState;
+            this.currentState = currentState;
+        }
     }
 }

@@ -23,5 +23,11 @@ namespace DradaRen.Module.MMSearchEventArgs
                 return state;
             }
         }
+
+        public CommonTaskStateChangeEventArgs(Guid taskID, TaskState state)
+        {
+            this.taskID = taskID;
+            this.state = state;
+        }
     }
 }

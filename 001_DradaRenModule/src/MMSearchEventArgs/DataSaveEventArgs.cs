@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.OutPutDatas;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -9,6 +10,12 @@ namespace DradaRen.Module.MMSearchEventArgs
         public ValidationerOutPutData SavedData
         {
             get { return savedData; }
+        }
+
+        public DataSaveEventArgs(Guid taskID, string siteName, string moduleName, ValidationerOutPutData savedData)
+            : base(taskID, siteName, moduleName)
+        {
+            this.savedData = savedData;
         }
     }
 }

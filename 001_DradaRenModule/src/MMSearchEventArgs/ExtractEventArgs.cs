@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 using DradaRen.Infrastructure.OutPutDatas;
 
@@ -12,5 +13,11 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return company; }
         }
 
+
+        public ExtractEventArgs(Guid taskID, string siteName, string moduleName, CompanyInfo company)
+            : base(taskID, siteName, moduleName)
+        {
+            this.company = company;
+        }
     }
 }

@@ -60,6 +60,13 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return moduleName; }
         }
         #endregion
+
+        public ModuleEventArgs(Guid taskID, string siteName, string moduleName)
+        {
+            this.taskID = taskID;
+            this.siteName = siteName;
+            this.moduleName = moduleName;
+        }
     }
 
 
@@ -121,6 +128,15 @@ namespace DradaRen.Module.MMSearchEventArgs
         }
         #endregion
 
+        public SearcherReceivedTemplateAndUrlsEventArgs(Guid taskID, string siteName, string originalSubUrl, string[] subUrls, TemplateFrom templateOrigin, string templateIdentity)
+            : base(taskID, siteName)
+        {
+            this.originalSubUrl = originalSubUrl;
+            this.subUrls = subUrls;
+            this.templateOrigin = templateOrigin;
+            this.templateIdentity = templateIdentity;
+        }
+
     }
 
     //========================================================
@@ -169,6 +185,14 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return navUrl; }
         }
         #endregion
+
+        public NavReceivedHeadersEventArgs(Guid taskID, string siteName, int curPageNo, string[] headers, string navUrl)
+            : base(taskID, siteName)
+        {
+            this.curPageNo = curPageNo;
+            this.headers = headers;
+            this.navUrl = navUrl;
+        }
 
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -9,5 +10,11 @@ namespace DradaRen.Module.MMSearchEventArgs
         private NavigitionCompleteReason reason;
 
         public NavigitionCompleteReason Reason { get { return reason; } set { reason = value; } }
+
+        public NavCompleteEventArgs(Guid taskID, string siteName, NavigitionCompleteReason reason)
+            : base(taskID, siteName)
+        {
+            this.reason = reason;
+        }
     }
 }

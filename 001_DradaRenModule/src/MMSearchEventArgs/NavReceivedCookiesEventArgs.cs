@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -23,5 +24,13 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return navUrl; }
         }
 
+
+        public NavReceivedCookiesEventArgs(Guid taskID, string siteName, int curPageNo, string cookie, string navUrl)
+            : base(taskID, siteName)
+        {
+            this.curPageNo = curPageNo;
+            this.cookie = cookie;
+            this.navUrl = navUrl;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -23,5 +24,13 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return receivedContent; }
         }
 
+
+        public NavReceivedNavPageContentEventArgs(Guid taskID, string siteName, int curPageNo, string navUrl, string receivedContent)
+            : base(taskID, siteName)
+        {
+            this.curPageNo = curPageNo;
+            this.navUrl = navUrl;
+            this.receivedContent = receivedContent;
+        }
     }
 }

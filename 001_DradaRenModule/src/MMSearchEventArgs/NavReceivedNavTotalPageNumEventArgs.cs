@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 using DradaRen.Infrastructure.Rules;
 
@@ -37,6 +38,15 @@ namespace DradaRen.Module.MMSearchEventArgs
             {
                 return this.pageNumMethod;
             }
+        }
+
+        public NavReceivedNavTotalPageNumEventArgs(Guid taskID, string siteName, int curPageNo, bool success, int finishTotalPageNum, ObtainNavPageNumMethod pageNumMethod)
+            : base(taskID, siteName)
+        {
+            this.curPageNo = curPageNo;
+            this.success = success;
+            this.finishTotalPageNum = finishTotalPageNum;
+            this.pageNumMethod = pageNumMethod;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DradaRen.Infrastructure.SerchTasks;
 
@@ -30,5 +31,14 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return postString; }
         }
 
+
+        public NavReceivedPostDataEventArgs(Guid taskID, string siteName, Dictionary<int, string> searchCondinitionDic, int curPageNo, string postPattern, string postString)
+            : base(taskID, siteName)
+        {
+            this.searchCondinitionDic = searchCondinitionDic;
+            this.curPageNo = curPageNo;
+            this.postPattern = postPattern;
+            this.postString = postString;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -12,5 +13,11 @@ namespace DradaRen.Module.MMSearchEventArgs
         }
 
 
+
+        public NavReceivedTaskAndSiteNameEventArgs(Guid taskID, string siteName, bool success)
+            : base(taskID, siteName)
+        {
+            this.success = success;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DradaRen.Infrastructure.SerchTasks;
 
@@ -31,5 +32,14 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return url; }
         }
 
+
+        public NavReceivedUrlEventArgs(Guid taskID, string siteName, Dictionary<int, string> searchCondinitionDic, int curPageNo, string urlPattern, string url)
+            : base(taskID, siteName)
+        {
+            this.searchCondinitionDic = searchCondinitionDic;
+            this.curPageNo = curPageNo;
+            this.urlPattern = urlPattern;
+            this.url = url;
+        }
     }
 }

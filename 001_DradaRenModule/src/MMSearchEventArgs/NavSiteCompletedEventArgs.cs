@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -11,5 +12,11 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return lastPageNo; }
         }
 
+
+        public NavSiteCompletedEventArgs(Guid taskID, string siteName, int lastPageNo)
+            : base(taskID, siteName)
+        {
+            this.lastPageNo = lastPageNo;
+        }
     }
 }

@@ -41,5 +41,16 @@ namespace DradaRen.Module.MMSearchEventArgs
         {
             get { return receivedContent; }
         }
+
+        public NavSplitedBlockEventArgs(Guid taskID, string siteName, int curPageNo, string url, string receivedContent, string spliteString, int splitedNum, string[] blocks)
+            : base(taskID, siteName)
+        {
+            this.curPageNo = curPageNo;
+            this.url = url;
+            this.receivedContent = receivedContent;
+            this.spliteString = spliteString;
+            this.splitedNum = splitedNum;
+            this.blocks = blocks;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 using DradaRen.Infrastructure.OutPutDatas;
 
@@ -16,6 +17,13 @@ namespace DradaRen.Module.MMSearchEventArgs
         public NavPageOutPutData BlockData
         {
             get { return blockData; }
+        }
+
+        public SearcherBeginGatherContentEventArgs(Guid taskID, string siteName, int threadID, NavPageOutPutData blockData)
+            : base(taskID, siteName)
+        {
+            this.threadID = threadID;
+            this.blockData = blockData;
         }
     }
 }

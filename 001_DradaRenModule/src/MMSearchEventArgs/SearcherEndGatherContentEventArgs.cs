@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.OutPutDatas;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -15,6 +16,13 @@ namespace DradaRen.Module.MMSearchEventArgs
         public int ThreadID
         {
             get { return threadID; }
+        }
+
+        public SearcherEndGatherContentEventArgs(Guid taskID, string siteName, int threadID, SearcherOutPutData outPutData)
+            : base(taskID, siteName)
+        {
+            this.threadID = threadID;
+            this.outPutData = outPutData;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -15,6 +16,13 @@ namespace DradaRen.Module.MMSearchEventArgs
         public string ReceivedCookie
         {
             get { return receivedCookie; }
+        }
+
+        public SearcherReceivedCookieEventArgs(Guid taskID, string siteName, string url, string receivedCookie)
+            : base(taskID, siteName)
+        {
+            this.url = url;
+            this.receivedCookie = receivedCookie;
         }
     }
 }

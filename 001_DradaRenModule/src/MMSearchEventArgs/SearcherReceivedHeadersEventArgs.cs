@@ -18,5 +18,12 @@ namespace DradaRen.Module.MMSearchEventArgs
             get { return this.headers; }
             set { this.headers = value; }
         }
+
+        public SearcherReceivedHeadersEventArgs(Guid taskID, string siteName, String url, String[] headers)
+            : base(taskID, siteName)
+        {
+            this.url = url;
+            this.headers = headers;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -15,6 +16,13 @@ namespace DradaRen.Module.MMSearchEventArgs
         public string ReceivedPost
         {
             get { return receivedPostBytes; }
+        }
+
+        public SearcherReceivedPostEventArgs(Guid taskID, string siteName, string url, string receivedPostBytes)
+            : base(taskID, siteName)
+        {
+            this.url = url;
+            this.receivedPostBytes = receivedPostBytes;
         }
     }
 }

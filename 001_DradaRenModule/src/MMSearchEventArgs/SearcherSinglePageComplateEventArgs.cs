@@ -1,9 +1,15 @@
+using System;
 using DradaRen.Infrastructure;
 
 namespace DradaRen.Module.MMSearchEventArgs
 {
     public partial class SearcherSinglePageComplateEventArgs : SearcherModuleEventArgsBase
     {
+        private int threadID;
+        private string url;
+        private string pageContent;
+        private ErrorInfo error;
+
         public int ThreadID
         {
             get
@@ -36,6 +42,15 @@ namespace DradaRen.Module.MMSearchEventArgs
         static SearcherSinglePageComplateEventArgs()
         {
             mirimexapplib.Startup();
+        }
+
+        public SearcherSinglePageComplateEventArgs(Guid taskID, string siteName, int threadID, string url, string pageContent, ErrorInfo error)
+            : base(taskID, siteName)
+        {
+            this.threadID = threadID;
+            this.url = url;
+            this.pageContent = pageContent;
+            this.error = error;
         }
     }
 }

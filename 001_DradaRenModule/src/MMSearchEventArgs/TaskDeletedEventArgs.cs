@@ -11,5 +11,10 @@ namespace DradaRen.Module.MMSearchEventArgs
         {
             get { return taskID; }
         }
+
+        public TaskDeletedEventArgs(Guid taskID)
+        {
+            this.taskID = taskID;
+        }
     }
 }

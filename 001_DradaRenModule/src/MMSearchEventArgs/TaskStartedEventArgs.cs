@@ -10,5 +10,10 @@ namespace DradaRen.Module.MMSearchEventArgs
         {
             get { return this.taskID; }
         }
+
+        public TaskStartedEventArgs(Guid taskID)
+        {
+            this.taskID = taskID;
+        }
     }
 }

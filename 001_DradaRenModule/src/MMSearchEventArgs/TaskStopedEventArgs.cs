@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 
 namespace DradaRen.Module.MMSearchEventArgs
@@ -11,6 +12,12 @@ namespace DradaRen.Module.MMSearchEventArgs
         public TaskStopedReason Reason
         {
             get { return reason; }
+        }
+
+        public TaskStopedEventArgs(Guid taskID, string siteName, string moduleName, TaskStopedReason reason)
+            : base(taskID, siteName, moduleName)
+        {
+            this.reason = reason;
         }
     }
 }

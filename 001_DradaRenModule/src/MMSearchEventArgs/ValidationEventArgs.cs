@@ -1,3 +1,4 @@
+using System;
 using DradaRen.Infrastructure.SerchTasks;
 using DradaRen.Infrastructure.OutPutDatas;
 
@@ -10,6 +11,12 @@ namespace DradaRen.Module.MMSearchEventArgs
         public ValidationerOutPutData ValidationData
         {
             get { return validationData; }
+        }
+
+        public ValidationEventArgs(Guid taskID, string siteName, string moduleName, ValidationerOutPutData validationData)
+            : base(taskID, siteName, moduleName)
+        {
+            this.validationData = validationData;
         }
     }
 }

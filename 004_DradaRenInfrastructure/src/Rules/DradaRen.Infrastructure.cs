@@ -142,7 +142,11 @@ namespace DradaRen.Infrastructure.Rules
 		/// 特殊的header请求设置
 		/// 这些header将始终加在header中，不理睬用户的设置
 		/// </summary>
-		public Dictionary<string, string> SpecialRequestHeaders { get; set; }
+		public Dictionary<string, string> SpecialRequestHeaders
+		{
+			get { return specialRequestHeaders; }
+			set { specialRequestHeaders = value; }
+		}
 
 		/// <summary>
 		/// 获取搜索结果总页数的方式

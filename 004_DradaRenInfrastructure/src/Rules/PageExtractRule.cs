@@ -29,7 +29,11 @@ namespace DradaRen.Infrastructure.Rules
         /// Starts as null because the empty constructor assigns nothing, so callers must set a
         /// dictionary before adding keys.
         /// </summary>
-        public Dictionary<string,string> ItemExtractPattern { get; set; }
+        public Dictionary<string,string> ItemExtractPattern
+        {
+            get { return itemExtractPattern; }
+            set { itemExtractPattern = value; }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

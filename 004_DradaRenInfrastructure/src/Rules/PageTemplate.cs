@@ -32,7 +32,11 @@ namespace DradaRen.Infrastructure.Rules
         /// <summary>
         /// 子URL规则
         /// </summary>
-        public SubUrlRule SubUrlOption { get; set; }
+        public SubUrlRule SubUrlOption
+        {
+            get { return subUrlOption; }
+            set { subUrlOption = value; }
+        }
         #endregion
 
         #region Members

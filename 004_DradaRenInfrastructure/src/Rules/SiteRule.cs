@@ -23,8 +23,8 @@ namespace DradaRen.Infrastructure.Rules
         /// </summary>
         public Dictionary<string, string> BlockContentExtraRules
         {
-            get;
-            set;
+            get { return blockContentExtraRules; }
+            set { blockContentExtraRules = value; }
         }
 
         /// <summary>
@@ -36,8 +36,8 @@ namespace DradaRen.Infrastructure.Rules
         /// </summary>
         public Dictionary<string, PageTemplate> FromUrlTemplateCollect
         {
-            get;
-            set;
+            get { return fromUrlTemplateCollect; }
+            set { fromUrlTemplateCollect = value; }
         }
 
         /// <summary>
@@ -51,8 +51,8 @@ namespace DradaRen.Infrastructure.Rules
         /// </summary>
         public Dictionary<string, PageTemplate> FromSubPageContentTemplateCollect
         {
-            get;
-            set;
+            get { return fromSubPageContentTemplateCollect; }
+            set { fromSubPageContentTemplateCollect = value; }
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace DradaRen.Infrastructure.Rules
         /// </summary>
         public Dictionary<string, PageTemplate> FromBlockTemplateCollect
         {
-            get;
-            set;
+            get { return fromBlockTemplateCollect; }
+            set { fromBlockTemplateCollect = value; }
         }
 
         /// <summary>
@@ -78,8 +78,8 @@ namespace DradaRen.Infrastructure.Rules
         /// </summary>
         public Dictionary<string, TemplateFrom> TemplateFromCollects
         {
-            get;
-            set;
+            get { return templateFromCollects; }
+            set { templateFromCollects = value; }
         }
 
         /// <summary>
@@ -174,7 +174,11 @@ namespace DradaRen.Infrastructure.Rules
         /// <summary>
         /// 该站点的导航规则
         /// </summary>
-        public NavRule SiteNavRule { get; set; }
+        public NavRule SiteNavRule
+        {
+            get { return siteNavRule; }
+            set { siteNavRule = value; }
+        }
 
 
         /// <summary>

@@ -97,6 +97,24 @@ namespace DradaRen.Infrastructure.SerchTasks
         }
 
         /// <summary>
+        /// 单站点任务的标题：站点名称与各检索条件名称以“-”相连
+        /// </summary>
+        /// <param name="task"></param>
+        /// <param name="searchConditionNames"></param>
+        /// <returns></returns>
+        private static string GetSingleSiteTaskTitle(Task task, Dictionary<int, string> searchConditionNames)
+        {
+            List<string> parts = new List<string>();
+            if (task.RuleNames != null && task.RuleNames.Length > 0)
+                parts.Add(task.RuleNames[0]);
+            if (searchConditionNames != null)
+                foreach (string name in searchConditionNames.Values)
+                    if (!string.IsNullOrEmpty(name))
+                        parts.Add(name);
+            return string.Join("-", parts.ToArray());
+        }
+
+        /// <summary>
         /// 由相应导航组件读取的网站识别ID号与采集单位计算出的采集网页的数量
         /// </summary>
         Dictionary<string, int> nextPageIndex;

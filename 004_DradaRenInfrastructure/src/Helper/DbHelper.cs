@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+
+namespace DradaRen.Helper
+{
+    /// <summary>
+    /// ODBC数据库访问
+    /// </summary>
+    public class DbHelper
+    {
+        /// <summary>
+        /// 连接字符串
+        /// </summary>
+        private string connectionString;
+        /// <summary>
+        /// 连接字符串
+        /// </summary>
+        public string ConnectionString
+        {
+            get { return connectionString; }
+        }
+
+        /// <summary>
+        /// 根据连接字符串新建数据库访问
+        /// </summary>
+        public DbHelper(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        /// <summary>
+        /// 新建带参数（?占位）的命令，Guid以36位字符串存储
+        /// </summary>
+        private OdbcCommand CreateCommand(OdbcConnection conn, string sql, object[] parameters)
+        {
+            OdbcCommand cmd = new OdbcCommand(sql, conn);
+            foreach (object value in parameters)
+            {
+                object v = value is Guid ? value.ToString() : value;
+                cmd.Parameters.Add(v is byte[] ? new OdbcParameter("", OdbcType.VarBinary) { Value = v } : new OdbcParameter("", v ?? DBNull.Value));
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// 执行SQL，返回影响行数
+        /// </summary>
+        public int ExecuteNonQuery(string sql, params object[] parameters)
+        {
+            using (OdbcConnection conn = new OdbcConnection(connectionString))
+            {
+                conn.Open();
+                return CreateCommand(conn, sql, parameters).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 执行SQL，返回第一行第一列
+        /// </summary>
+        public object ExecuteScalar(string sql, params object[] parameters)
+        {
+            using (OdbcConnection conn = new OdbcConnection(connectionString))
+            {
+                conn.Open();
+                return CreateCommand(conn, sql, parameters).ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// 执行查询，填充数据表
+        /// </summary>
+        public DataTable FillTable(string sql, params object[] parameters)
+        {
+            using (OdbcConnection conn = new OdbcConnection(connectionString))
+            {
+                conn.Open();
+                DataTable table = new DataTable();
+                new OdbcDataAdapter(CreateCommand(conn, sql, parameters)).Fill(table);
+                return table;
+            }
+        }
+    }
+}
