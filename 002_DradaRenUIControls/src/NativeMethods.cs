@@ -39,6 +39,14 @@ namespace DradaRen.UI.Controls
         public int right;
         public int bottom;
 
+        public RECT(int left, int top, int right, int bottom)
+        {
+            this.left = left;
+            this.top = top;
+            this.right = right;
+            this.bottom = bottom;
+        }
+
         public static RECT FromXYWH(int x, int y, int width, int height)
         {
             return new RECT(x, y, x + width, y + height);
@@ -101,5 +109,33 @@ namespace DradaRen.UI.Controls
         public IntPtr hwndTrack;
         public uint dwHoverTime;
     }
-   
+
+    /// <summary>
+    /// 绘制辅助方法
+    /// </summary>
+    public static class NativeMethods
+    {
+        /// <summary>
+        /// 圆角矩形路径
+        /// </summary>
+        public static System.Drawing.Drawing2D.GraphicsPath GetRoundCornerRectangle(System.Drawing.Rectangle rect, int round)
+        {
+            return GetRoundCornerRectangle(rect, round, round);
+        }
+
+        /// <summary>
+        /// 圆角矩形路径，圆角宽高分别指定
+        /// </summary>
+        public static System.Drawing.Drawing2D.GraphicsPath GetRoundCornerRectangle(System.Drawing.Rectangle rect, int roundX, int roundY)
+        {
+            System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+            int w = System.Math.Max(1, System.Math.Min(roundX * 2, rect.Width)), h = System.Math.Max(1, System.Math.Min(roundY * 2, rect.Height));
+            path.AddArc(rect.X, rect.Y, w, h, 180, 90);
+            path.AddArc(rect.Right - w, rect.Y, w, h, 270, 90);
+            path.AddArc(rect.Right - w, rect.Bottom - h, w, h, 0, 90);
+            path.AddArc(rect.X, rect.Bottom - h, w, h, 90, 90);
+            path.CloseFigure();
+            return path;
+        }
+    }
 }
