@@ -68,6 +68,21 @@ namespace DradaRen.Helper
         }
 
         /// <summary>
+        /// 读取二进制字段（须先于其他读取调用）
+        /// </summary>
+        private static object ReadBytes(OdbcDataReader reader, int i)
+        {
+            long length = reader.GetBytes(i, 0, null, 0, 0);
+            if (length < 0)
+            {
+                return DBNull.Value;
+            }
+            byte[] bytes = new byte[length];
+            reader.GetBytes(i, 0, bytes, 0, bytes.Length);
+            return bytes;
+        }
+
+        /// <summary>
         /// 执行查询，填充数据表
         /// </summary>
         public DataTable FillTable(string sql, params object[] parameters)
@@ -76,7 +91,24 @@ namespace DradaRen.Helper
             {
                 conn.Open();
                 DataTable table = new DataTable();
-                new OdbcDataAdapter(CreateCommand(conn, sql, parameters)).Fill(table);
+                using (OdbcDataReader reader = CreateCommand(conn, sql, parameters).ExecuteReader())
+                {
+                    // 二进制字段按字节数组读取（Mono将BINARY类型字段报告为字符串）
+                    bool[] binary = new bool[reader.FieldCount];
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string typeName = reader.GetDataTypeName(i).ToUpperInvariant();
+                        binary[i] = typeName.Contains("BLOB") || typeName.Contains("BINARY");
+                        table.Columns.Add(reader.GetName(i), binary[i] ? typeof(byte[]) : reader.GetFieldType(i));
+                    }
+                    while (reader.Read())
+                    {
+                        object[] values = new object[reader.FieldCount];
+                        for (int i = 0; i < values.Length; i++)
+                            values[i] = binary[i] ? ReadBytes(reader, i) : reader.GetValue(i);
+                        table.Rows.Add(values);
+                    }
+                }
                 return table;
             }
         }
