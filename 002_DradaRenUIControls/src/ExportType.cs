@@ -1,7 +1,6 @@
 using System.Security.Permissions;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Transitions;
 
 
 namespace DradaRen.UI.Controls

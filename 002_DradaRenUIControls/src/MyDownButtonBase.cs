@@ -129,6 +129,28 @@ namespace DradaRen.UI.Controls
             DisplayDropDownForm();
         }
 
+        /// <summary>
+        /// 关闭上一个弹出容器，新建一个并显示在控件下方
+        /// </summary>
+        protected virtual void DisplayDropDownForm()
+        {
+            if (popupContainer != null)
+                popupContainer.Close();
+            CreatePopupForm();
+            popupContainer.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), new Size(Width, popupFormHeight));
+            popupContainer.CreateControl();
+            popupContainer.Visible = true;
+        }
+
+        /// <summary>
+        /// 引发 EditValueChanged 事件
+        /// </summary>
+        protected void OnEditValueChanged(EventArgs e)
+        {
+            if (EditValueChanged != null)
+                EditValueChanged(this, e);
+        }
+
         protected virtual void SetScrollBarInfo()
         {
         }

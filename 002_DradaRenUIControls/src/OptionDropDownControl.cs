@@ -14,8 +14,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using DradaRen.UI.ResourceManager;
-using DradaRen.ServiceUtility;
 using System.Drawing.Imaging;
 
 namespace DradaRen.UI.Controls
@@ -35,6 +33,53 @@ namespace DradaRen.UI.Controls
         /// Protected, so derived pickers can reach the same popup instance.
         /// </summary>
         protected OptionDropDownForm popupForm;
+
+        public OptionDropDownControl()
+        {
+            this.datas = new ArrayList();
+            this.itemHeight = 24;
+            this.itemForeColor = Color.Black;
+            this.itemHoveredBackColor = Color.LightSteelBlue;
+        }
+
+        /// <summary>
+        /// 设置选项列表及选项的显示成员与取值成员
+        /// </summary>
+        public void SetDatas(ICollection items, string displayMember, string valueMember)
+        {
+            this.datas.Clear();
+            this.datas.AddRange(items);
+            this.displayMember = displayMember;
+            this.valueMember = valueMember;
+        }
+
+        /// <summary>
+        /// 选项的显示文字
+        /// </summary>
+        internal string GetItemText(object item)
+        {
+            object text = string.IsNullOrEmpty(displayMember) ? item : TypeDescriptor.GetProperties(item)[displayMember].GetValue(item);
+            return Convert.ToString(text);
+        }
+
+        /// <summary>
+        /// 选项的值
+        /// </summary>
+        private object GetItemValue(object item)
+        {
+            return string.IsNullOrEmpty(valueMember) ? item : TypeDescriptor.GetProperties(item)[valueMember].GetValue(item);
+        }
+
+        /// <summary>
+        /// 选中一个选项：设置编辑值，关闭弹出窗体并引发 EditValueChanged
+        /// </summary>
+        internal void SelectItem(object item)
+        {
+            this.editValue = GetItemValue(item);
+            popupContainer.Close();
+            Invalidate();
+            OnEditValueChanged(EventArgs.Empty);
+        }
 
         public Color ItemForeColor
         {
@@ -81,7 +126,7 @@ namespace DradaRen.UI.Controls
             }
         }
 
-        private ArrayList Datas { get; }
+        private ArrayList Datas { get { return datas; } }
 
         /// <summary>
         /// Indexes straight into the ArrayList, so an index below zero or at or past Count throws
@@ -121,6 +166,27 @@ namespace DradaRen.UI.Controls
 
         protected override void DisplayDropDownForm()
         {
+            popupFormHeight = Math.Min(10, Math.Max(1, Count)) * itemHeight + 2;
+            base.DisplayDropDownForm();
+            popupForm = new OptionDropDownForm(this);
+            popupForm.Size = new Size(Width - (Count > 10 ? SystemInformation.VerticalScrollBarWidth : 0), Count * itemHeight + 2);
+            popupContainer.AutoScroll = true;
+            popupContainer.Controls.Add(popupForm);
+        }
+
+        /// <summary>
+        /// 画出边框、当前选项的文字和下拉箭头
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            e.Graphics.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
+            foreach (object item in datas)
+            {
+                if (object.Equals(GetItemValue(item), editValue))
+                    TextRenderer.DrawText(e.Graphics, GetItemText(item), Font, new Rectangle(4, 0, Width - 20, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            e.Graphics.FillPolygon(Brushes.Gray, new Point[] { new Point(Width - 14, Height / 2 - 2), new Point(Width - 6, Height / 2 - 2), new Point(Width - 10, Height / 2 + 2) });
         }
 
         protected override void OnMouseLeave(EventArgs e)

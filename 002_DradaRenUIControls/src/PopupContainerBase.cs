@@ -16,6 +16,14 @@ namespace DradaRen.UI.Controls
 
         internal bool shouldDisplay;
 
+        /// <summary>
+        /// 创建属于指定下拉按钮的弹出容器
+        /// </summary>
+        public PopupContainerBase(MyDownButtonBase owner)
+        {
+            this.owner = owner;
+        }
+
         public void Close()
         {
             this.Visible = false;

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using DradaRen.UI.ResourceManager;
 
 namespace DradaRen.UI.Controls.Dialog
 {
@@ -82,6 +81,48 @@ namespace DradaRen.UI.Controls.Dialog
             this.DialogResult = DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// 导出按钮：按导出类型、选中的字段和按钮所在组的选项生成导出选项
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            ExportOption opt = new ExportOption();
+            opt.ExportFields = new List<BindingItem>();
+            foreach (BindingItem item in this.checkedListBox1.CheckedItems)
+                opt.ExportFields.Add(item);
+            opt.OnlyExportNoExported = this.chkOnlyExportNoExported.Checked;
+            if (sender == this.btnExportExcel)
+                opt.ExportDataType = ExportType.ExcelFile;
+            else if (sender == this.btnExportMobile)
+            {
+                opt.ExportDataType = ExportType.MobileTextFile;
+                opt.IsFormat = this.chkFormatMobile.Checked;
+                opt.ExportWithLinkMan = this.chkExportMobileWithLinkMan.Checked;
+                opt.DeleteInvalidRecord = this.chkDeleteInvalidMobile.Checked;
+            }
+            else if (sender == this.btnExportFax)
+            {
+                opt.ExportDataType = ExportType.FaxTextFile;
+                opt.IsFormat = this.chkFormatFax.Checked;
+                opt.ExportWithCompName = this.chkExportFaxWithCompName.Checked;
+                opt.DeleteInvalidRecord = this.chkDeleteInvalidFax.Checked;
+            }
+            else if (sender == this.btnExportEmail)
+            {
+                opt.ExportDataType = ExportType.EmailTextFile;
+                opt.IsFormat = this.chkFormatEmail.Checked;
+                opt.ExportWithLinkMan = this.chkExportEmailWithLinkMan.Checked;
+                opt.DeleteInvalidRecord = this.chkDeleteInvalidEmail.Checked;
+            }
+            else
+            {
+                opt.ExportDataType = ExportType.QQTextFile;
+                opt.ExportWithLinkMan = this.chkExportQQWithLinkMan.Checked;
+            }
+            this.option = opt;
+            this.DialogResult = DialogResult.OK;
+        }
+
         private ExportOption option;
         /// <summary>
         /// Read-only to callers; returns the ExportOption held in option, which is null until one
@@ -109,7 +150,11 @@ namespace DradaRen.UI.Controls.Dialog
             }
 
             private List<BindingItem> exportFields;
-            public List<BindingItem> ExportFields { get; }
+            public List<BindingItem> ExportFields
+            {
+                get { return exportFields; }
+                set { exportFields = value; }
+            }
 
             private bool isFormat;
             public bool IsFormat

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using DradaRen.UI.ResourceManager;
 
 namespace DradaRen.UI.Controls.Dialog
 {
@@ -108,6 +107,29 @@ namespace DradaRen.UI.Controls.Dialog
         private void button2_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// 替换：取替换字段、替换方式、查找内容和替换内容，ActiveType 为 0
+        /// </summary>
+        private void btnReplace_Click(object sender, EventArgs e)
+        {
+            this.replaceField = (string)this.optionDropDownControl1.EditValue;
+            this.replaceMethod = Convert.ToInt32(this.optionDropDownControl2.EditValue);
+            this.find = this.txtFind.Text;
+            this.target = this.txtTarget.Text;
+            this.activeType = 0;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 删除重复：取判断重复的字段，ActiveType 为 1
+        /// </summary>
+        private void btnDeleteRepeat_Click(object sender, EventArgs e)
+        {
+            this.deleteRepeatField = (string)this.optionDropDownControl3.EditValue;
+            this.activeType = 1;
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

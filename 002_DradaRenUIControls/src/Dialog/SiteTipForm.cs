@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using DradaRen.UI.ResourceManager;
 
 namespace DradaRen.UI.Controls.Dialog
 {

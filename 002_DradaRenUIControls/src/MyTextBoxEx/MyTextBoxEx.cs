@@ -5,7 +5,6 @@
  * accessors.
  */
 using System;
-using DradaRen.UI.ResourceManager;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -95,5 +94,43 @@ namespace DradaRen.UI.Controls.MyTextBoxEx
         }
 
         bool searchState = false;
+
+        public MyTextBoxEx()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 创建文本框和按钮
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.textBox1 = new TextBox();
+            this.button1 = new Button();
+            this.SuspendLayout();
+            this.textBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.textBox1.Dock = DockStyle.Fill;
+            this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged);
+            this.button1.Dock = DockStyle.Right;
+            this.button1.Text = "搜索";
+            this.button1.Width = 48;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.button1);
+            this.Size = new Size(200, 24);
+            this.ResumeLayout(false);
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            if (this.textChangedHandler != null)
+                this.textChangedHandler(this, new TextChangedArgs(this.textBox1.Text));
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (this.buttonClickHandler != null)
+                this.buttonClickHandler(this, new TextChangedArgs(this.textBox1.Text));
+        }
     }
 }

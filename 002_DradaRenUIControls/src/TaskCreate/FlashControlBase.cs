@@ -2,7 +2,6 @@ using System;
 
 using System.Drawing;
 using System.Windows.Forms;
-using Transitions;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {
@@ -82,5 +81,14 @@ namespace DradaRen.UI.Controls.TaskCreate
         #region 事件
         public event EventHandler HideContainer;
         #endregion
+
+        /// <summary>
+        /// 点击收起图片时引发 HideContainer
+        /// </summary>
+        private void picExpand_Click(object sender, EventArgs e)
+        {
+            if (HideContainer != null)
+                HideContainer(this, e);
+        }
     }
 }

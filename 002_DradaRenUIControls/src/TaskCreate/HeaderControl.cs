@@ -121,10 +121,14 @@ namespace DradaRen.UI.Controls.TaskCreate
         #region 菜单事件
         private void picMin_Click(object sender, EventArgs e)
         {
+            if (WindowMin != null)
+                WindowMin(this, e);
         }
 
         private void picClose_Click(object sender, EventArgs e)
         {
+            if (SoftClosing != null)
+                SoftClosing(this, e);
         }
 
         #endregion

@@ -9,10 +9,7 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using DradaRen.CryptManager;
 using DradaRen.UI.Controls.Dialog;
-using DradaRen.UI.ResourceManager;
-using DradaRen.ServiceUtility;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {

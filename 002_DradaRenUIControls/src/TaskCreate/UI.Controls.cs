@@ -367,7 +367,7 @@ namespace DradaRen.UI.Controls.TaskCreate {
         /// <summary>
         /// 对显示状态的描述
         /// </summary>
-        public LoginCtlUIType DisplayState { get { return displayState; } private set { displayState = value; } }
+        public LoginCtlUIType DisplayState { get { return displayState; } private set { displayState = value; pnlLogin.Visible = value == LoginCtlUIType.Login; pnlRegister.Visible = value == LoginCtlUIType.Register; pnlFindPass.Visible = value == LoginCtlUIType.FindPass; } }
 
         /// <summary>
         /// 在页面中显示的提示性词语
@@ -460,6 +460,87 @@ namespace DradaRen.UI.Controls.TaskCreate {
         private System.Windows.Forms.Panel pnlLoginOut;
         private System.Windows.Forms.Label labLoginOut;
         private System.Windows.Forms.Label labLoginedUserName;
+
+        public UserLoginControlEx() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 在面板中放一个控件，top 为其纵坐标
+        /// </summary>
+        private void AddRow( System.Windows.Forms.Panel panel, System.Windows.Forms.Control control, string text, int top ) {
+            control.Location = new Point( 20, top );
+            control.Size = new Size( 200, 24 );
+            if ( text != null ) control.Text = text;
+            panel.Controls.Add( control );
+        }
+
+        /// <summary>
+        /// 创建登录、注册和找回密码三个面板，按 DisplayState 只显示其中一个
+        /// </summary>
+        private void InitializeComponent() {
+            this.pnlLogin = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtLoginUserName = new System.Windows.Forms.TextBox();
+            this.txtLoginPassWord = new System.Windows.Forms.TextBox();
+            this.chkRememberPass = new MyRadioButton.CheckButton();
+            this.chkAutoLogin = new MyRadioButton.CheckButton();
+            this.btnLogin = new System.Windows.Forms.Button();
+            this.labForgotPass = new System.Windows.Forms.Label();
+            this.labStartReg = new System.Windows.Forms.Label();
+            this.pnlRegister = new System.Windows.Forms.Panel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtRegUserName = new System.Windows.Forms.TextBox();
+            this.txtRegPass = new System.Windows.Forms.TextBox();
+            this.txtRegEmail = new System.Windows.Forms.TextBox();
+            this.txtRegMobile = new System.Windows.Forms.TextBox();
+            this.btnReg = new System.Windows.Forms.Button();
+            this.labReturnLogin = new System.Windows.Forms.Label();
+            this.pnlFindPass = new System.Windows.Forms.Panel();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtFUserName = new System.Windows.Forms.TextBox();
+            this.txtFEmail = new System.Windows.Forms.TextBox();
+            this.txtFMobile = new System.Windows.Forms.TextBox();
+            this.btnFindPassWord = new System.Windows.Forms.Button();
+            this.label6 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            this.AddRow( this.pnlLogin, this.label1, "用户登录", 10 );
+            this.AddRow( this.pnlLogin, this.txtLoginUserName, null, 40 );
+            this.AddRow( this.pnlLogin, this.txtLoginPassWord, null, 70 );
+            this.txtLoginPassWord.PasswordChar = '*';
+            this.AddRow( this.pnlLogin, this.chkRememberPass, "记住密码", 100 );
+            this.AddRow( this.pnlLogin, this.chkAutoLogin, "自动登录", 124 );
+            this.AddRow( this.pnlLogin, this.btnLogin, "登录", 152 );
+            this.AddRow( this.pnlLogin, this.labForgotPass, "忘记密码？", 184 );
+            this.AddRow( this.pnlLogin, this.labStartReg, "注册新用户", 208 );
+            this.labForgotPass.Click += new System.EventHandler( this.labForgotPass_Click_1 );
+            this.labStartReg.Click += new System.EventHandler( this.labStartReg_Click );
+            this.AddRow( this.pnlRegister, this.label4, "用户注册", 10 );
+            this.AddRow( this.pnlRegister, this.txtRegUserName, null, 40 );
+            this.AddRow( this.pnlRegister, this.txtRegPass, null, 70 );
+            this.txtRegPass.PasswordChar = '*';
+            this.AddRow( this.pnlRegister, this.txtRegEmail, null, 100 );
+            this.AddRow( this.pnlRegister, this.txtRegMobile, null, 130 );
+            this.AddRow( this.pnlRegister, this.btnReg, "注册", 162 );
+            this.AddRow( this.pnlRegister, this.labReturnLogin, "返回登录", 196 );
+            this.labReturnLogin.Click += new System.EventHandler( this.label6_Click );
+            this.AddRow( this.pnlFindPass, this.label3, "找回密码", 10 );
+            this.AddRow( this.pnlFindPass, this.txtFUserName, null, 40 );
+            this.AddRow( this.pnlFindPass, this.txtFEmail, null, 70 );
+            this.AddRow( this.pnlFindPass, this.txtFMobile, null, 100 );
+            this.AddRow( this.pnlFindPass, this.btnFindPassWord, "找回密码", 132 );
+            this.AddRow( this.pnlFindPass, this.label6, "返回登录", 166 );
+            this.label6.Click += new System.EventHandler( this.label6_Click );
+            this.pnlLogin.Dock = DockStyle.Fill;
+            this.pnlRegister.Dock = DockStyle.Fill;
+            this.pnlFindPass.Dock = DockStyle.Fill;
+            this.Controls.Add( this.pnlLogin );
+            this.Controls.Add( this.pnlRegister );
+            this.Controls.Add( this.pnlFindPass );
+            this.Size = new Size( 240, 240 );
+            this.DisplayState = LoginCtlUIType.Login;
+            this.ResumeLayout( false );
+        }
     }
 }
 
@@ -532,6 +613,29 @@ namespace DradaRen.UI.Controls {
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox2;
+
+        public DisplayTaskControl() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 创建显示消息的标签与图标（画出的占位图）
+        /// </summary>
+        private void InitializeComponent() {
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            this.pictureBox1.Location = new Point( 6, 6 );
+            this.pictureBox1.Size = new Size( 20, 20 );
+            this.pictureBox1.Paint += ( s, e ) => e.Graphics.FillEllipse( Brushes.Orange, 2, 2, 15, 15 );
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point( 30, 8 );
+            this.Controls.Add( this.pictureBox1 );
+            this.Controls.Add( this.label1 );
+            this.Size = new Size( 300, 32 );
+            this.Load += new System.EventHandler( this.DisplayTaskControl_Load );
+            this.ResumeLayout( false );
+        }
     }
 }
 namespace DradaRen.UI.Controls.Dialog {
@@ -629,6 +733,15 @@ namespace DradaRen.UI.Controls.TaskCreate {
         /// 按钮类型
         /// </summary>
         public CommandType Command { get { return command; } set { command = value; } }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="item">被点击的任务项</param>
+        /// <param name="command">按钮类型</param>
+        public ItemCommandBtnMouseClickEventArgs(DradaRen.Module.ManagerTaskItem item, CommandType command) : base(item) {
+            this.command = command;
+        }
     }
 }
 
@@ -675,6 +788,24 @@ namespace DradaRen.UI.Controls {
                 return System.Windows.Forms.Application.StartupPath;
             }
         }
+
+        static DirectoryHelper() {
+            ruleDirectory = System.IO.Path.Combine(CurrentPath, "Rules");
+            testTaskDirectory = System.IO.Path.Combine(CurrentPath, "TestTasks");
+            taskDirectory = System.IO.Path.Combine(CurrentPath, "Tasks");
+            ruleXmlFileName = System.IO.Path.Combine(ruleDirectory, "SiteRules.xml");
+            groupXmlFileName = System.IO.Path.Combine(ruleDirectory, "SiteGroups.xml");
+            autoDebugReportFileName = System.IO.Path.Combine(CurrentPath, "AutoDebugReport.txt");
+        }
+
+        /// <summary>
+        /// 站点列表文件（SiteItem 列表的 xml）
+        /// </summary>
+        public static string RuleXmlFileName {
+            get {
+                return ruleXmlFileName;
+            }
+        }
     }
 }
 namespace DradaRen.UI.Controls.TaskCreate {
@@ -707,6 +838,13 @@ namespace DradaRen.UI.Controls.TaskCreate {
         /// 选择发布的方式
         /// </summary>
         public SearchType SearchType { get { return searchType; } }
+
+        public SelectSiteCompletedEventArgs(System.Collections.Generic.List<SiteItem> selectedSites, bool canSelectProvince, bool canSelectCity, SearchType searchType) {
+            this.selectedSites = selectedSites;
+            this.canSelectProvince = canSelectProvince;
+            this.canSelectCity = canSelectCity;
+            this.searchType = searchType;
+        }
     }
 }
 namespace DradaRen.UI.Controls.TaskCreate {
@@ -1086,6 +1224,13 @@ namespace DradaRen.UI.Controls.TaskCreate {
             // text; while name is null this call throws a NullReferenceException.
             return name.ToString();
         }
+
+        /// <summary>
+        /// 按站点名比较
+        /// </summary>
+        public int CompareTo(SiteItem other) {
+            return string.CompareOrdinal(name, other.name);
+        }
     }
 }
 
@@ -1098,6 +1243,14 @@ namespace DradaRen.UI.Controls.TaskCreate {
         private DradaRen.Module.ManagerTaskItem item;
         public DradaRen.Module.ManagerTaskItem Item {
             get { return item; }
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="item">被点击的任务项</param>
+        public ItemMouseClickEventArgs(DradaRen.Module.ManagerTaskItem item) {
+            this.item = item;
         }
 
     }

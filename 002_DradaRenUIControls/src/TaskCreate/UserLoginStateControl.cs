@@ -9,10 +9,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using UserManagement;
-using DradaRen.Infrastructure.Config;
-using DradaRen.ServiceUtility;
-using DradaRen.UI.ResourceManager;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {
@@ -50,7 +46,7 @@ namespace DradaRen.UI.Controls.TaskCreate
 
         bool isVip = false;
         /// <summary>
-        /// LoginState starts as NoLogin and mousePosition as NoPoint, so a new control begins
+        /// LoginState starts as NoLogin and mousePosition as None, so a new control begins
         /// logged out with no hover area.
         /// </summary>
         LoginState loginState = LoginState.NoLogin;
@@ -193,7 +189,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         }
 
 
-        UserLoginStateCtlMousePosition mousePosition = UserLoginStateCtlMousePosition.NoPoint;
+        UserLoginStateCtlMousePosition mousePosition = UserLoginStateCtlMousePosition.None;
 
     }
 }
