@@ -1,6 +1,5 @@
 using DradaRen;
 using DradaRen.Module;
-using DradaRen.Module.ModuleManage;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -101,7 +100,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         public event EventHandler RequestLoginOut;
         public event EventHandler RequestVipInfo;
         public event EventHandler RequestReg;
-        public event EventHandler<TaskListItemEventArgs> ItemMouseClick;
+        public event EventHandler<ItemMouseClickEventArgs> ItemMouseClick;
         public event EventHandler<ItemCommandBtnMouseClickEventArgs> ItemCommandBtnMouseClick;
         public event EventHandler ItemListChanged;
 

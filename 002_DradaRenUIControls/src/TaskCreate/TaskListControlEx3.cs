@@ -3,7 +3,6 @@ using DradaRen.Module;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Transitions;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
@@ -136,6 +135,33 @@ namespace DradaRen.UI.Controls.TaskCreate
         void OnItemRecordNmuChanged(ManagerTaskItem item)
         {
             OnItemTitleChanged(item);
+        }
+
+        /// <summary>
+        /// 绘制任务项的状态与记录数
+        /// </summary>
+        void PaintItemState(Graphics g, ManagerTaskItem item, Rectangle itemRect)
+        {
+            string state = item.Completed ? "已完成" : item.RunState.State == DradaRen.Infrastructure.SerchTasks.TaskState.Running ? "搜索中" : "已暂停";
+            Color color = item.Completed ? completedStateTextColor : item.RunState.State == DradaRen.Infrastructure.SerchTasks.TaskState.Running ? runStateTextColor : pauseStateTextColor;
+            TextRenderer.DrawText(g, state + "  " + item.RecordNum, stateFont,
+                new Rectangle(itemRect.Left, itemRect.Top + titleToStateInterval, itemRect.Width - rightPadding, stateFont.Height), color, TextFormatFlags.Right);
+        }
+
+        /// <summary>
+        /// 按钮区域：从任务项左下角偏移x、y
+        /// </summary>
+        Rectangle GetBtnRect(ref Rectangle itemRect, int x, int y)
+        {
+            return new Rectangle(itemRect.Left + leftPadding + x, itemRect.Bottom - btnHeight - titleToStateInterval + y, 44, btnHeight);
+        }
+
+        /// <summary>
+        /// 任务标题改变后重绘
+        /// </summary>
+        public void OnItemTitleChanged(ManagerTaskItem item)
+        {
+            Invalidate();
         }
     }
 

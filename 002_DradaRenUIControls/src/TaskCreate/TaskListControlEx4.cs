@@ -1,13 +1,12 @@
 using System;
 using DradaRen.Module;
+using DradaRen.Infrastructure.SerchTasks;
 using System.ComponentModel;
 using System.Drawing;
-using Transitions;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
-using System.ExceptionServices;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {
@@ -113,11 +112,13 @@ namespace DradaRen.UI.Controls.TaskCreate
         public ManagerTaskItem SelectedItem
         {
             get { return selectedItem; }
+            set { selectedItem = value; selectedItemIndex = displayItems.IndexOf(value); Invalidate(); }
         }
 
         public DisplayItemType DisplayType
         {
             get { return displayType; }
+            set { displayType = value; scrollTop = 0; RefreshDisplayItems(); }
         }
 
         public BindingList<ManagerTaskItem> DisplayItems
@@ -388,6 +389,274 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
            OnItemTitleChanged(item);
         }
+
+        #region 显示项
+
+        /// <summary>
+        /// 按当前显示类型重新生成显示列表，并监听显示项的运行状态
+        /// </summary>
+        void RefreshDisplayItems()
+        {
+            foreach (ManagerTaskItem item in displayItems)
+                item.RunState.PropertyChanged -= RunState_PropertyChanged;
+            displayItems.Clear();
+            foreach (ManagerTaskItem item in items)
+            {
+                if (item.Completed != (displayType == DisplayItemType.Completed)) continue;
+                displayItems.Add(item);
+                item.RunState.PropertyChanged += RunState_PropertyChanged;
+            }
+            selectedItemIndex = displayItems.IndexOf(selectedItem);
+            ClampScrollTop();
+            Invalidate();
+        }
+
+        void items_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            RefreshDisplayItems();
+            if (ItemListChanged != null)
+                ItemListChanged(this, EventArgs.Empty);
+        }
+
+        void RunState_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 按任务ID查找任务项
+        /// </summary>
+        public ManagerTaskItem FindItem(Guid id)
+        {
+            foreach (ManagerTaskItem item in items)
+                if (item.TaskItem.TaskID == id) return item;
+            return null;
+        }
+
+        /// <summary>
+        /// 任务标题改变后重绘
+        /// </summary>
+        public void OnItemTitleChanged(ManagerTaskItem item)
+        {
+            Invalidate();
+        }
+
+        #endregion
+
+        #region 滚动
+
+        void ClampScrollTop()
+        {
+            scrollTop = Math.Max(0, Math.Min(scrollTop, displayItems.Count * (itemHeight + itemInternal) + itemInternal - ClientSize.Height));
+        }
+
+        /// <summary>
+        /// 滚动使任务项可见
+        /// </summary>
+        public void ScrollItemToView(ManagerTaskItem item)
+        {
+            int index = displayItems.IndexOf(item);
+            if (index < 0) return;
+            Rectangle rect = GetItemRect(index);
+            if (rect.Top < 0) scrollTop += rect.Top - itemInternal;
+            else if (rect.Bottom > ClientSize.Height) scrollTop += rect.Bottom + itemInternal - ClientSize.Height;
+            ClampScrollTop();
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 滚动到第一项
+        /// </summary>
+        public void ScrollToFirstItem()
+        {
+            scrollTop = 0;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// 滚动到选中项
+        /// </summary>
+        public void ScrollToSelectedItem()
+        {
+            ScrollItemToView(selectedItem);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            scrollTop -= e.Delta / 120 * itemHeight;
+            ClampScrollTop();
+            Invalidate();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            ClampScrollTop();
+            Invalidate();
+        }
+
+        #endregion
+
+        #region 布局
+
+        /// <summary>
+        /// 第index个显示项的区域（已减去滚动位置）
+        /// </summary>
+        Rectangle GetItemRect(int index)
+        {
+            return new Rectangle(leftMargin, itemInternal + index * (itemHeight + itemInternal) - scrollTop,
+                ClientSize.Width - leftMargin - rightMargin, itemHeight);
+        }
+
+        /// <summary>
+        /// 任务项的第n个命令按钮区域（0=暂停/继续/重新搜索，1=数据，2=删除）
+        /// </summary>
+        Rectangle GetCommandBtnRect(Rectangle itemRect, int n)
+        {
+            return new Rectangle(itemRect.Left + leftPadding + n * (commandBtnSize.Width + commandBtnInInterval),
+                itemRect.Bottom - btnUp - commandBtnSize.Height, commandBtnSize.Width, commandBtnSize.Height);
+        }
+
+        /// <summary>
+        /// 任务项的第一个按钮命令
+        /// </summary>
+        CommandType GetStateCommand(ManagerTaskItem item)
+        {
+            if (item.Completed) return CommandType.ReSearchCommand;
+            return item.RunState.State == TaskState.Running ? CommandType.StopCommand : CommandType.StartCommand;
+        }
+
+        /// <summary>
+        /// 取鼠标所在的显示项序号与按钮
+        /// </summary>
+        int HitTest(Point p, out MouseLocationEx location)
+        {
+            location = MouseLocationEx.None;
+            for (int i = 0; i < displayItems.Count; i++)
+            {
+                Rectangle rect = GetItemRect(i);
+                if (!rect.Contains(p)) continue;
+                if (GetCommandBtnRect(rect, 0).Contains(p)) location = MouseLocationEx.InStopBtn;
+                else if (GetCommandBtnRect(rect, 1).Contains(p)) location = MouseLocationEx.InDataBtn;
+                else if (GetCommandBtnRect(rect, 2).Contains(p)) location = MouseLocationEx.InDeleteBtn;
+                return i;
+            }
+            return -1;
+        }
+
+        #endregion
+
+        #region 鼠标
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            MouseLocationEx location;
+            int index = HitTest(e.Location, out location);
+            if (index == hoverItemIndex && location == curMouseLocation) return;
+            hoverItemIndex = index;
+            hoverItem = index < 0 ? null : displayItems[index];
+            curMouseLocation = location;
+            Invalidate();
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            hoverItemIndex = -1;
+            hoverItem = null;
+            curMouseLocation = MouseLocationEx.None;
+            Invalidate();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            MouseLocationEx location;
+            int index = HitTest(e.Location, out location);
+            if (index < 0) return;
+            ManagerTaskItem item = displayItems[index];
+            SelectedItem = item;
+            CommandType command = CommandType.None;
+            if (location == MouseLocationEx.InStopBtn) command = GetStateCommand(item);
+            else if (location == MouseLocationEx.InDataBtn) command = CommandType.DataCommand;
+            else if (location == MouseLocationEx.InDeleteBtn && item.RunState.State != TaskState.Running) command = CommandType.DeleteCommand;
+            if (command != CommandType.None)
+            {
+                if (ItemCommandBtnMouseClick != null)
+                    ItemCommandBtnMouseClick(this, new ItemCommandBtnMouseClickEventArgs(item, command));
+            }
+            else if (location == MouseLocationEx.None && ItemMouseClick != null)
+                ItemMouseClick(this, new ItemMouseClickEventArgs(item));
+        }
+
+        #endregion
+
+        #region 绘制
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            for (int i = 0; i < displayItems.Count; i++)
+            {
+                Rectangle rect = GetItemRect(i);
+                if (rect.Bottom >= 0 && rect.Top <= ClientSize.Height)
+                    PaintItem(g, displayItems[i], rect);
+            }
+            int total = displayItems.Count * (itemHeight + itemInternal) + itemInternal;
+            if (total > ClientSize.Height)
+                using (Brush b = new SolidBrush(ScrollBackColor))
+                    g.FillRectangle(b, ClientSize.Width - 4, scrollTop * ClientSize.Height / total, 3, ClientSize.Height * ClientSize.Height / total);
+        }
+
+        /// <summary>
+        /// 绘制一个任务项：标题、创建时间、记录数、运行状态和命令按钮（图片缺失时画占位框）
+        /// </summary>
+        void PaintItem(Graphics g, ManagerTaskItem item, Rectangle rect)
+        {
+            bool selected = item == selectedItem;
+            using (GraphicsPath path = GetRoundCurRect(rect))
+            {
+                using (Brush b = new SolidBrush(selected ? defaultSelectedBgColor : item == hoverItem ? defaultHoveredBgColor : defaultBgColor))
+                    g.FillPath(b, path);
+                using (Pen p = new Pen(selected ? selectedTaskBorderColor : itemBorderColor))
+                    g.DrawPath(p, path);
+            }
+            string state = item.Completed ? "已完成" : item.RunState.State == TaskState.Running ? "搜索中" : "已暂停";
+            Rectangle stateRect = new Rectangle(rect.Right - rightPadding - stateBtnSize.Width, rect.Top + titleDown, stateBtnSize.Width, stateBtnSize.Height);
+            using (Pen p = new Pen(middleForeColor))
+                g.DrawRectangle(p, stateRect);
+            TextRenderer.DrawText(g, state, middleTextFont, stateRect, middleForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            Rectangle titleRect = new Rectangle(rect.Left + leftPadding, rect.Top + titleDown, stateRect.Left - titleToStateInterval - rect.Left - leftPadding, titleFont.Height);
+            TextRenderer.DrawText(g, item.Title, titleFont, titleRect, titleForeColor, TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(g, "创建时间 : " + item.CreateTime.ToString("yyyy-MM-dd HH:mm:ss") + "   记录数 : " + item.RecordNum,
+                middleTextFont, new Point(rect.Left + leftPadding, titleRect.Bottom + 4), middleForeColor);
+            CommandType command = GetStateCommand(item);
+            PaintCommandBtn(g, item, GetCommandBtnRect(rect, 0), command == CommandType.StopCommand ? "暂停" : command == CommandType.StartCommand ? "继续" : "重新搜索", MouseLocationEx.InStopBtn, true);
+            PaintCommandBtn(g, item, GetCommandBtnRect(rect, 1), "数据", MouseLocationEx.InDataBtn, true);
+            PaintCommandBtn(g, item, GetCommandBtnRect(rect, 2), "删除", MouseLocationEx.InDeleteBtn, item.RunState.State != TaskState.Running);
+        }
+
+        /// <summary>
+        /// 绘制命令按钮占位框
+        /// </summary>
+        void PaintCommandBtn(Graphics g, ManagerTaskItem item, Rectangle btnRect, string text, MouseLocationEx location, bool enabled)
+        {
+            bool hover = enabled && item == hoverItem && curMouseLocation == location;
+            using (GraphicsPath path = GetRoundCurRect(btnRect, 3))
+            {
+                using (Brush b = new SolidBrush(hover ? ScrollHoverColor : itemShadowColor1))
+                    g.FillPath(b, path);
+                using (Pen p = new Pen(itemShadowColor2))
+                    g.DrawPath(p, path);
+            }
+            TextRenderer.DrawText(g, text, middleTextFont, btnRect, enabled ? titleForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
+        #endregion
     }
 
    

@@ -270,6 +270,33 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             return splitLineImage;
         }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public UserLoginStateControlEx()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            format = new StringFormat();
+            format.Trimming = StringTrimming.EllipsisCharacter;
+            portraitLocation = new Point(10, 10);
+            portraitSize = new Size(48, 48);
+            userNameLocation = new Point(68, 24);
+            userNameRectWidth = 180;
+            Size = new Size(260, 70);
+        }
+
+        /// <summary>
+        /// 绘制头像（图片缺失时画占位框）和用户名
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle portraitRect = new Rectangle(portraitLocation, portraitSize);
+            e.Graphics.FillRectangle(Brushes.Gainsboro, portraitRect);
+            e.Graphics.DrawRectangle(Pens.Gray, portraitRect);
+            e.Graphics.DrawString(userName, Font, Brushes.DimGray, new RectangleF(userNameLocation.X, userNameLocation.Y, userNameRectWidth, Font.Height + 2), format);
+        }
     }
 
     
