@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 
 using System.Windows.Forms;
-using DradaRen.Module.ModuleManage;
-using DradaRen.Module.ExceptionManage;
 using DradaRen.UI.Controls.Dialog;
 using DradaRen.Module.MMSearchEventArgs;
 using DradaRen.UI.Controls.MyTextBoxEx;
 using DradaRen.Infrastructure;
-using DradaRen.Infrastructure.Site;
 using DradaRen.Module;
 using DradaRen.Infrastructure.SerchTasks;
 using DradaRen;
 using DradaRen.Helper;
-using DradaRen.Infrastructure.Helper;
 using DradaRen.Infrastructure.Rules;
 
 namespace DradaRen.UI.Controls.TaskCreate
@@ -218,11 +214,27 @@ namespace DradaRen.UI.Controls.TaskCreate
             InitCatagoryControlState();
         }
 
+        /// <summary>
+        /// 只启用所有选中站点都允许的分类选择框
+        /// </summary>
+        private void InitCatagoryControlState()
+        {
+            oddCatagory.Enabled = selectedSiteItems.TrueForAll(site => site.CanSelectCatelog);
+            oddSubCatagory.Enabled = selectedSiteItems.TrueForAll(site => site.CanSelectSubCatelog);
+            oddSubSubCatagory.Enabled = selectedSiteItems.TrueForAll(site => site.CanSelectSubSubCatelog);
+        }
+
 
         #endregion
 
         private void dgvScene_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+        }
+
+        //停止全部搜索
+        private void btnStop_Click(object sender, EventArgs e)
+        {
+            if (StopAllBtnClick != null) StopAllBtnClick(this, e);
         }
 
         public DradaRen.Module.ManagerState SearchState

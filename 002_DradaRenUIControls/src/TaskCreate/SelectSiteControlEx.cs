@@ -9,11 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DradaRen.UI.Controls.MyCheckBox;
-using DradaRen.UI.ResourceManager;
-using DradaRen.ServiceUtility;
 using DradaRen.UI.Controls.MyRadioButton;
-using DradaRen.UI.Controls.Base;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {
@@ -45,6 +41,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         private CheckButton chkHasProvince;
 
         bool isLoaded = false;//是否已完成对分组数据的加载
+        private List<SiteItem> sites;//站点列表
 
         public SelectSiteControlEx()
         {
@@ -103,6 +100,49 @@ namespace DradaRen.UI.Controls.TaskCreate
 
         //选择网站完成事件
         public event EventHandler<SelectSiteCompletedEventArgs> SelectSiteCompleted;
+
+        /// <summary>
+        /// 从站点列表文件读出全部站点（只读一次）
+        /// </summary>
+        private void LoadSites()
+        {
+            using (System.IO.Stream stream = System.IO.File.OpenRead(DirectoryHelper.RuleXmlFileName))
+                this.sites = (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
+            this.isLoaded = true;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            this.FilterSites();
+        }
+
+        /// <summary>
+        /// 只显示具备各勾选项的站点（每个站点都有公司名称，勾选“公司”不缩小列表）
+        /// </summary>
+        public void FilterSites()
+        {
+            if (!this.isLoaded) this.LoadSites();
+            SiteListItemCollect list = new SiteListItemCollect(this.siteListControl1);
+            foreach (SiteItem site in this.sites)
+                if ((!chkHasProvince.Checked || site.HasProvince) && (!chkHasCity.Checked || site.HasCity) && (!chkHasMobile.Checked || site.HasMobilePhone)
+                    && (!chkHasEmail.Checked || site.HasEmail) && (!chkHasFax.Checked || site.HasFax) && (!chkHasQQ.Checked || site.HasQQ))
+                    list.Add(site);
+            this.SuspendPaint();
+            this.siteListControl1.Items = list;
+            this.ResumePaint();
+        }
+
+        /// <summary>
+        /// 以选中的站点及其可选的地区、勾选的搜索类型引发SelectSiteCompleted
+        /// </summary>
+        protected virtual void OnSelectSiteCompleted()
+        {
+            SiteItem site = this.siteListControl1.SelectedItem;
+            SearchType type = chkHasMobile.Checked ? SearchType.HasMobile : chkHasFax.Checked ? SearchType.HasFax : chkHasEmail.Checked ? SearchType.HasEmail : chkHasQQ.Checked ? SearchType.HasQQ : SearchType.HasCompanyName;
+            if (this.SelectSiteCompleted != null)
+                this.SelectSiteCompleted(this, new SelectSiteCompletedEventArgs(new List<SiteItem> { site }, site.CanSelectProvince, site.CanSelectCity, type));
+        }
 
         /// <summary>
         /// Forwards to SiteListControl.SuspendPaint, which sets that control's suspendPaint flag;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Transitions;
-using DradaRen.Infrastructure.Site;
 using DradaRen.Infrastructure;
 using DradaRen;
 using DradaRen.Module;
-using DradaRen.UI.Forms;
 using DradaRen.UI.Controls.Dialog;
 using DradaRen.Infrastructure.Rules;
 
@@ -20,6 +17,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         private DradaRen.UI.Controls.Dialog.SiteTipForm tip;
 
         private bool isLoaded;
+        private List<SiteItem> sites;//站点列表
 
         private DradaRen.UI.Controls.Dialog.QAForm qaFrm;
 
@@ -67,6 +65,49 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// </summary>
         public event EventHandler<SelectSiteCompletedEventArgs> SelectSiteCompleted;
 
+
+        /// <summary>
+        /// 从站点列表文件读出全部站点（只读一次）
+        /// </summary>
+        private void LoadSites()
+        {
+            using (System.IO.Stream stream = System.IO.File.OpenRead(DirectoryHelper.RuleXmlFileName))
+                this.sites = (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
+            this.isLoaded = true;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            this.FilterSites();
+        }
+
+        /// <summary>
+        /// 只显示具备各勾选项的站点（每个站点都有公司名称，勾选“公司”不缩小列表）
+        /// </summary>
+        public void FilterSites()
+        {
+            if (!this.isLoaded) this.LoadSites();
+            SiteListItemCollect list = new SiteListItemCollect(this.siteListControl1);
+            foreach (SiteItem site in this.sites)
+                if ((!chkHasProvince.Checked || site.HasProvince) && (!chkHasCity.Checked || site.HasCity) && (!chkHasMobile.Checked || site.HasMobilePhone)
+                    && (!chkHasEmail.Checked || site.HasEmail) && (!chkHasFax.Checked || site.HasFax) && (!chkHasQQ.Checked || site.HasQQ))
+                    list.Add(site);
+            this.SuspendPaint();
+            this.siteListControl1.Items = list;
+            this.ResumePaint();
+        }
+
+        /// <summary>
+        /// 以选中的站点及其可选的地区、勾选的搜索类型引发SelectSiteCompleted
+        /// </summary>
+        protected virtual void OnSelectSiteCompleted()
+        {
+            SiteItem site = this.siteListControl1.SelectedItem;
+            SearchType type = chkHasMobile.Checked ? SearchType.HasMobile : chkHasFax.Checked ? SearchType.HasFax : chkHasEmail.Checked ? SearchType.HasEmail : chkHasQQ.Checked ? SearchType.HasQQ : SearchType.HasCompanyName;
+            if (this.SelectSiteCompleted != null)
+                this.SelectSiteCompleted(this, new SelectSiteCompletedEventArgs(new List<SiteItem> { site }, site.CanSelectProvince, site.CanSelectCity, type));
+        }
 
         //在重新过滤前挂起界面的重绘
         public void SuspendPaint()

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DradaRen.UI.Controls;
+using DradaRen.UI.Controls.MyRadioButton;
+using DradaRen.UI.Controls.TaskCreate;
+using Xunit;
+
+namespace DradaRen.Tests
+{
+    /// <summary>
+    /// Choosing sites: the shipped site list, its check filters, the keyword, a click on a site, and
+    /// SearchControl's stop button and category pickers.
+    /// </summary>
+    public class SiteSelectionTests
+    {
+        public SiteSelectionTests()
+        {
+            // The runner's folder is the program folder here: put the shipped list where DirectoryHelper looks.
+            Directory.CreateDirectory(Path.GetDirectoryName(DirectoryHelper.RuleXmlFileName));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rules", "SiteRules.xml"), DirectoryHelper.RuleXmlFileName, true);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static string[] Names(SiteListItemCollect items)
+        {
+            return items.Cast<SiteItem>().Select(s => s.Name).ToArray();
+        }
+
+        static Form Show(Control control)
+        {
+            Form form = new Form { ClientSize = new Size(760, 400) };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Click(SiteListControl list, Point location)
+        {
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, location.X, location.Y, 0) });
+        }
+
+        static Point CenterOfItem(SiteListControl list, int index)
+        {
+            Rectangle rect = Get<List<Rectangle>>(list, "rects")[index];
+            return new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+        }
+
+        [Fact]
+        public void CheckingHasFax_LeavesOnlyTheSitesWithFax()
+        {
+            SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
+            SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
+            Get<CheckButton>(ctl, "chkHasFax").Checked = true;
+            Assert.Equal(new[] { "企业名录网", "机电商务网", "化工贸易网" }, Names(list.Items));
+            Assert.Equal(3, list.CurrentSiteNumber);
+        }
+
+        [Fact]
+        public void Filters_AllCheckedMustHold_AndUncheckingRestoresTheList()
+        {
+            SelectSiteControlEx ctl = new SelectSiteControlEx();
+            SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
+            CheckButton mobile = Get<CheckButton>(ctl, "chkHasMobile");
+            mobile.Checked = true;
+            Get<CheckButton>(ctl, "chkHasCity").Checked = true;
+            Assert.Equal(new[] { "企业名录网", "北方企业库" }, Names(list.Items));
+            Get<CheckButton>(ctl, "chkHasQQ").Checked = true;
+            Assert.Empty(Names(list.Items));
+            Get<CheckButton>(ctl, "chkHasQQ").Checked = false;
+            Get<CheckButton>(ctl, "chkHasCity").Checked = false;
+            mobile.Checked = false;
+            Assert.Equal(7, list.Items.Count);
+        }
+
+        [Fact]
+        public void ClickingASite_RaisesSelectSiteCompletedWithIt()
+        {
+            SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
+            using (Show(ctl))
+            {
+                SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
+                Get<CheckButton>(ctl, "chkHasFax").Checked = true;
+                List<SelectSiteCompletedEventArgs> raised = new List<SelectSiteCompletedEventArgs>();
+                ctl.SelectSiteCompleted += (s, e) => raised.Add(e);
+
+                Click(list, CenterOfItem(list, 2));
+                Click(list, new Point(700, 380));
+
+                SelectSiteCompletedEventArgs args = Assert.Single(raised);
+                Assert.Equal("化工贸易网", Assert.Single(args.SelectedSites).Name);
+                Assert.Same(args.SelectedSites[0], list.SelectedItem);
+                Assert.True(args.CanSelectProvince);
+                Assert.False(args.CanSelectCity);
+                Assert.Equal(SearchType.HasFax, args.SearchType);
+            }
+        }
+
+        [Fact]
+        public void Keyword_NarrowsTheShownSites_AndWaitsForResumePaint()
+        {
+            SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
+            using (Show(ctl))
+            {
+                SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
+                Assert.Equal(7, list.CurrentSiteNumber);
+                Get<TextBox>(Get<DradaRen.UI.Controls.MyTextBoxEx.MyTextBoxEx>(ctl, "myTextBoxEx1"), "textBox1").Text = "商务";
+                Assert.Equal(2, list.CurrentSiteNumber);
+                Click(list, CenterOfItem(list, 1));
+                Assert.Equal("机电商务网", list.SelectedItem.Name);
+
+                list.SuspendPaint();
+                list.Search("网");
+                Assert.Equal(2, list.CurrentSiteNumber);
+                list.ResumePaint();
+                Assert.Equal(5, list.CurrentSiteNumber);
+                list.Search("");
+                Assert.Equal(7, list.CurrentSiteNumber);
+            }
+        }
+
+        [Fact]
+        public void SearchControl_StopButtonRaisesStopAllBtnClick()
+        {
+            SearchControl ctl = new SearchControl();
+            int raised = 0;
+            ctl.StopAllBtnClick += (s, e) => raised++;
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Get<PictureBox>(ctl, "btnStop"), new object[] { EventArgs.Empty });
+            Assert.Equal(1, raised);
+        }
+
+        [Fact]
+        public void SearchControl_EnablesOnlyTheCategoryPickersEverySelectedSiteAllows()
+        {
+            SearchControl ctl = new SearchControl();
+            typeof(SearchControl).GetField("selectedSiteItems", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ctl, new List<SiteItem>
+            {
+                new SiteItem { Name = "a", CanSelectCatelog = true, CanSelectSubCatelog = true },
+                new SiteItem { Name = "b", CanSelectCatelog = true, CanSelectSubSubCatelog = true },
+            });
+            typeof(SearchControl).GetMethod("InitCatagoryControlState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, null);
+            Assert.True(Get<OptionDropDownControl>(ctl, "oddCatagory").Enabled);
+            Assert.False(Get<OptionDropDownControl>(ctl, "oddSubCatagory").Enabled);
+            Assert.False(Get<OptionDropDownControl>(ctl, "oddSubSubCatagory").Enabled);
+        }
+    }
+}
