@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DradaRen.Log;
-using DradaRen.Infrastructure.SerchTasks;
+using System.Threading.Tasks;
 using System.Data;
 
 namespace DradaRen.UI.Controls
@@ -79,6 +78,17 @@ namespace DradaRen.UI.Controls
 
         string splitTaskSiteName;
 
+        /// <summary>
+        /// 新建一次页面查询的状态
+        /// </summary>
+        /// <param name="targetPageType">页面查询类型</param>
+        /// <param name="recordPrePage">每页显示的数据条数</param>
+        public CompanyDataLoadedState(PageNoType targetPageType, int recordPrePage)
+        {
+            this.targetPageType = targetPageType;
+            this.recordPrePage = recordPrePage;
+        }
+
         public string SplitTaskSiteName
         {
             get { return splitTaskSiteName; }
@@ -98,6 +108,7 @@ namespace DradaRen.UI.Controls
 
         public List<DataFilterItem> DataFilterItems
         {
+            get { return paramItems; }
             set { paramItems = value; }
         }
 

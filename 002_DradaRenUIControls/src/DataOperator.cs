@@ -2,8 +2,6 @@
  * Static data helper whose two-argument FormatNumber forwards to a three-argument overload.
  */
 using System;
-using DradaRen.DBManager;
-using DradaRen.ServiceUtility;
 
 namespace DradaRen.UI.Controls
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DradaRen.Log;
 using DradaRen.Infrastructure.SerchTasks;
 using System.Data;
 using System.Threading;
