@@ -2,7 +2,9 @@
 // update server: when its version.txt names a newer version than the running one, BeginUpdate is raised,
 // the folder's files are copied into the "Update" folder beside the program, then EndUpdate is raised.
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 
 namespace DradaRen.SoftUpdateManager
@@ -32,12 +34,14 @@ namespace DradaRen.SoftUpdateManager
         public event EventHandler<UpdateEventArgs> BeginUpdate;
         public event EventHandler<UpdateEventArgs> EndUpdate;
 
-        /// <param name="sourceFolder">the folder standing for the update server</param>
-        /// <param name="currentVersion">the running program's version</param>
-        public SoftUpdateManager(string sourceFolder, Version currentVersion)
+        /// <summary>Reads the update folder from the "UpdateFolder" setting (relative to the program folder);
+        /// the running version is the program's.</summary>
+        public SoftUpdateManager()
         {
-            this.sourceFolder = sourceFolder;
-            this.currentVersion = currentVersion;
+            string folder = ConfigurationManager.AppSettings["UpdateFolder"];
+            this.sourceFolder = folder == null ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder);
+            Assembly program = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
+            this.currentVersion = program.GetName().Version;
         }
 
         /// <summary>The folder beside the program that receives the new files.</summary>
@@ -57,7 +61,8 @@ namespace DradaRen.SoftUpdateManager
         /// <summary>Installs a newer version from the source folder; returns whether there was one.</summary>
         public bool CheckUpdate()
         {
-            string versionFile = Path.Combine(sourceFolder ?? "", "version.txt");
+            if (sourceFolder == null) return false;
+            string versionFile = Path.Combine(sourceFolder, "version.txt");
             Version version;
             if (!File.Exists(versionFile) || !Version.TryParse(File.ReadAllText(versionFile).Trim(), out version) || version <= currentVersion)
             {

@@ -2,20 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Threading;
-using Transitions;
 using DradaRen;
 using DradaRen.Module.MMSearchEventArgs;
 using DradaRen.UI.Controls.Dialog;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using DradaRen.Infrastructure;
-using DradaRen.Infrastructure.Site;
 using DradaRen.Infrastructure.SerchTasks;
-using DradaRen.Module.ModuleManage;
-using DradaRen.Module.ExceptionManage;
 using DradaRen.UI.Controls.MyTextBoxEx;
-using org.in2bits.MyXls;
-using DradaRen.Module.MySerciveTasks;
 
 namespace DradaRen.UI.Controls.TaskCreate
 {
@@ -206,7 +200,7 @@ namespace DradaRen.UI.Controls.TaskCreate
 
         private void searchControl1_StopAllBtnClick(object sender, System.EventArgs e)
         {
-            DradaRen.Module.TaskManager.StopAll(DradaRen.Module.MMSearchEventArgs.TaskStopedReason.StopByUser);
+            DradaRen.Module.TaskManager.StopAll(DradaRen.Module.MMSearchEventArgs.TaskStopedReason.ManualStop);
         }
 
 
@@ -229,6 +223,94 @@ namespace DradaRen.UI.Controls.TaskCreate
         private static void BeginLoadTaskItems()
         {
             DradaRen.Module.TaskManager.BeginLoadTaskItems();
+        }
+
+        /// <summary>
+        /// 收起数据管理容器
+        /// </summary>
+        private void GradualHideControl2()
+        {
+            contain2.Visible = false;
+            containVisible2 = false;
+        }
+
+        /// <summary>
+        /// 在底部显示更新信息
+        /// </summary>
+        private void DisplayUpdateMsg(string msg)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string>(DisplayUpdateMsg), msg);
+                return;
+            }
+            labUpdateMsg.Text = msg;
+        }
+
+        /// <summary>
+        /// 任务加载完成：填充左侧任务列表
+        /// </summary>
+        private void TaskManager_ManagerTaskItemsLoaded(object sender, DradaRen.Module.ManagerTaskItemsLoadedEventArgs e)
+        {
+            if (this.IsDisposed || !this.IsHandleCreated)
+            {
+                return;
+            }
+            this.BeginInvoke(new Action(() =>
+            {
+                leftControlPanel1.TaskList.Clear();
+                foreach (DradaRen.Module.ManagerTaskItem item in DradaRen.Module.TaskManager.TaskItems.ToArray())
+                {
+                    leftControlPanel1.TaskList.Add(item);
+                }
+            }));
+        }
+
+        /// <summary>
+        /// 任务项按钮：停止、数据、删除
+        /// </summary>
+        private void leftControlPanel1_ItemCommandBtnMouseClick(object sender, ItemCommandBtnMouseClickEventArgs e)
+        {
+            switch (e.Command)
+            {
+                case CommandType.StopCommand:
+                    DradaRen.Module.TaskManager.StopTask(e.Item.TaskItem);
+                    break;
+                case CommandType.DataCommand:
+                    currentTaskID = e.Item.TaskItem.TaskID;
+                    exportCtl.LoadTaskData(currentTaskID);
+                    contain2.Visible = true;
+                    contain2.BringToFront();
+                    containVisible2 = true;
+                    break;
+                case CommandType.DeleteCommand:
+                    DradaRen.Module.TaskManager.DeleteTaskFromDB(e.Item.TaskItem);
+                    leftControlPanel1.TaskList.Remove(e.Item);
+                    break;
+            }
+        }
+
+        private void headerControl1_WindowMin(object sender, System.EventArgs e)
+        {
+            this.ParentForm.WindowState = FormWindowState.Minimized;
+        }
+
+        private void headerControl1_SoftClosing(object sender, System.EventArgs e)
+        {
+            this.ParentForm.Close();
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            BeginLoadTaskItems();
+            updateManager.BeginCheckUpdate();
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            DradaRen.Module.TaskManager.ManagerTaskItemsLoaded -= TaskManager_ManagerTaskItemsLoaded;
+            base.OnHandleDestroyed(e);
         }
 
         private void BeginCheckVipExpired()
