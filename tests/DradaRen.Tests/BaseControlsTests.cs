@@ -17,17 +17,6 @@ namespace DradaRen.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, Private);
-                if (field != null)
-                    return (T)field.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         /// <summary>Calls a control's protected OnXxx method.</summary>
         static void Raise(Control c, string method, object args)
         {
@@ -42,7 +31,7 @@ namespace DradaRen.Tests
 
         static void HeaderClose(Form form)
         {
-            Click(Get<Control>(Get<MsgFormHeaderControl>(form, "msgFormHeaderControl1"), "picClose"));
+            Click(Fields.Get<Control>(Fields.Get<MsgFormHeaderControl>(form, "msgFormHeaderControl1"), "picClose"));
         }
 
         static T Shown<T>(T form) where T : Form
@@ -56,7 +45,7 @@ namespace DradaRen.Tests
         static void Choose(OptionDropDownControl picker, int index)
         {
             Raise(picker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-            Control popup = Get<Control>(picker, "popupForm");
+            Control popup = Fields.Get<Control>(picker, "popupForm");
             Raise(popup, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, index * picker.ItemHeight + picker.ItemHeight / 2, 0));
         }
 
@@ -65,11 +54,11 @@ namespace DradaRen.Tests
         {
             using (AskLoginForm form = Shown(new AskLoginForm()))
             {
-                Get<Button>(form, "btnLogin").PerformClick();
+                Fields.Get<Button>(form, "btnLogin").PerformClick();
                 Assert.Equal(AskLoginForm.SelectedActive.Login, form.ActiveType);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 form.DialogResult = DialogResult.None;
-                Get<Button>(form, "btnReg").PerformClick();
+                Fields.Get<Button>(form, "btnReg").PerformClick();
                 Assert.Equal(AskLoginForm.SelectedActive.Reg, form.ActiveType);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -83,7 +72,7 @@ namespace DradaRen.Tests
                 HeaderClose(form);
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 form.DialogResult = DialogResult.None;
-                Get<Button>(form, "button5").PerformClick();
+                Fields.Get<Button>(form, "button5").PerformClick();
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 Assert.Null(form.Option);
             }
@@ -103,7 +92,7 @@ namespace DradaRen.Tests
             };
             using (ExportFrm form = Shown(new ExportFrm()))
             {
-                CheckedListBox fields = Get<CheckedListBox>(form, "checkedListBox1");
+                CheckedListBox fields = Fields.Get<CheckedListBox>(form, "checkedListBox1");
                 for (int i = 2; i < fields.Items.Count; i++)
                     fields.SetItemChecked(i, false);
                 foreach (object[] group in groups)
@@ -115,9 +104,9 @@ namespace DradaRen.Tests
                             if (f.FieldType == typeof(CheckBox))
                                 ((CheckBox)f.GetValue(form)).Checked = !on;
                         for (int i = 2; i < group.Length; i += 2)
-                            Get<CheckBox>(form, (string)group[i]).Checked = on;
+                            Fields.Get<CheckBox>(form, (string)group[i]).Checked = on;
                         form.DialogResult = DialogResult.None;
-                        Get<Button>(form, (string)group[0]).PerformClick();
+                        Fields.Get<Button>(form, (string)group[0]).PerformClick();
 
                         ExportFrm.ExportOption option = form.Option;
                         Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -141,17 +130,17 @@ namespace DradaRen.Tests
                 foreach (string name in new[] { "button2", "btnClose" })
                 {
                     form.DialogResult = DialogResult.None;
-                    Get<Button>(form, name).PerformClick();
+                    Fields.Get<Button>(form, name).PerformClick();
                     Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 }
 
-                OptionDropDownControl field = Get<OptionDropDownControl>(form, "optionDropDownControl1");
+                OptionDropDownControl field = Fields.Get<OptionDropDownControl>(form, "optionDropDownControl1");
                 Choose(field, 2);
-                Choose(Get<OptionDropDownControl>(form, "optionDropDownControl2"), 1);
-                Get<TextBox>(form, "txtFind").Text = "-";
-                Get<TextBox>(form, "txtTarget").Text = "";
+                Choose(Fields.Get<OptionDropDownControl>(form, "optionDropDownControl2"), 1);
+                Fields.Get<TextBox>(form, "txtFind").Text = "-";
+                Fields.Get<TextBox>(form, "txtTarget").Text = "";
                 form.DialogResult = DialogResult.None;
-                Get<Button>(form, "btnReplace").PerformClick();
+                Fields.Get<Button>(form, "btnReplace").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(((BindingItem)field[2]).DbFieldName, form.ReplaceField);
                 Assert.Equal(1, form.ReplaceMethod);
@@ -159,9 +148,9 @@ namespace DradaRen.Tests
                 Assert.Equal("", form.Target);
                 Assert.Equal(0, form.ActiveType);
 
-                Choose(Get<OptionDropDownControl>(form, "optionDropDownControl3"), 0);
+                Choose(Fields.Get<OptionDropDownControl>(form, "optionDropDownControl3"), 0);
                 form.DialogResult = DialogResult.None;
-                Get<Button>(form, "btnDeleteRepeat").PerformClick();
+                Fields.Get<Button>(form, "btnDeleteRepeat").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(((BindingItem)field[0]).DbFieldName, form.DeleteRepeatField);
                 Assert.Equal(1, form.ActiveType);
@@ -181,8 +170,8 @@ namespace DradaRen.Tests
                 picker.EditValueChanged += (s, e) => raised++;
 
                 Raise(picker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Control container = Get<Control>(picker, "popupContainer");
-                Control popup = Get<Control>(picker, "popupForm");
+                Control container = Fields.Get<Control>(picker, "popupContainer");
+                Control popup = Fields.Get<Control>(picker, "popupForm");
                 Assert.True(container.Visible);
                 Assert.Same(container, popup.Parent);
                 Assert.True(popup.Height >= 2 * picker.ItemHeight);
@@ -200,8 +189,8 @@ namespace DradaRen.Tests
         {
             MsgForm msg = Shown(new MsgForm());
             msg.Message = "任务已完成";
-            Assert.Equal("任务已完成", Get<Label>(msg, "label3").Text);
-            Get<Button>(msg, "btnLastPage").PerformClick();
+            Assert.Equal("任务已完成", Fields.Get<Label>(msg, "label3").Text);
+            Fields.Get<Button>(msg, "btnLastPage").PerformClick();
             Assert.True(msg.IsDisposed);
             msg = Shown(new MsgForm());
             HeaderClose(msg);
@@ -209,15 +198,15 @@ namespace DradaRen.Tests
 
             UpdateSoftForm update = Shown(new UpdateSoftForm());
             update.Message = "正在更新";
-            Assert.Equal("正在更新", Get<Label>(update, "label1").Text);
+            Assert.Equal("正在更新", Fields.Get<Label>(update, "label1").Text);
             Assert.Equal("软件更新", update.Title);
-            Get<Button>(update, "button1").PerformClick();
+            Fields.Get<Button>(update, "button1").PerformClick();
             Assert.True(update.IsDisposed);
 
             using (QAForm qa = Shown(new QAForm()))
             {
                 qa.SetAnswer("答案");
-                Assert.Equal("答案", Get<Label>(qa, "labAnswer").Text);
+                Assert.Equal("答案", Fields.Get<Label>(qa, "labAnswer").Text);
             }
         }
 
@@ -226,7 +215,7 @@ namespace DradaRen.Tests
         {
             DisclaimerControl ctl = new DisclaimerControl();
             ctl.SetContent(@"{\rtf1\ansi {\b Bold} text}");
-            Assert.Equal("Bold text", Get<RichTextBox>(ctl, "richTextBox1").Text.Trim());
+            Assert.Equal("Bold text", Fields.Get<RichTextBox>(ctl, "richTextBox1").Text.Trim());
         }
 
         [Fact]
@@ -240,10 +229,10 @@ namespace DradaRen.Tests
                 string changed = null, clicked = null;
                 box.TextChanged += (s, e) => changed = e.Text;
                 box.ButtonClick += (s, e) => clicked = e.Text;
-                Get<TextBox>(box, "textBox1").Text = "软件";
+                Fields.Get<TextBox>(box, "textBox1").Text = "软件";
                 Assert.Equal("软件", changed);
                 Assert.Null(clicked);
-                Get<Button>(box, "button1").PerformClick();
+                Fields.Get<Button>(box, "button1").PerformClick();
                 Assert.Equal("软件", clicked);
             }
         }
@@ -267,10 +256,10 @@ namespace DradaRen.Tests
                 foreach (string[] step in steps)
                 {
                     if (step[0] != null)
-                        Click(Get<Label>(ctl, step[0]));
+                        Click(Fields.Get<Label>(ctl, step[0]));
                     Assert.Equal(step[1], ctl.DisplayState.ToString());
                     foreach (string panel in new[] { "pnlLogin", "pnlRegister", "pnlFindPass" })
-                        Assert.Equal(panel == step[2], Get<Panel>(ctl, panel).Visible);
+                        Assert.Equal(panel == step[2], Fields.Get<Panel>(ctl, panel).Visible);
                 }
             }
         }
@@ -282,11 +271,11 @@ namespace DradaRen.Tests
             string raised = "";
             header.WindowMin += (s, e) => raised += "min ";
             header.SoftClosing += (s, e) => raised += "close ";
-            Click(Get<PictureBox>(header, "picMin"));
-            Click(Get<PictureBox>(header, "picClose"));
+            Click(Fields.Get<PictureBox>(header, "picMin"));
+            Click(Fields.Get<PictureBox>(header, "picClose"));
             FlashControlBase contain = new FlashControlBase();
             contain.HideContainer += (s, e) => raised += "hide";
-            Click(Get<PictureBox>(contain, "picExpand"));
+            Click(Fields.Get<PictureBox>(contain, "picExpand"));
             Assert.Equal("min close hide", raised);
         }
     }

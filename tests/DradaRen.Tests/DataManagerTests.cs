@@ -69,7 +69,7 @@ namespace DradaRen.Tests
 
         T Get<T>(string name)
         {
-            return (T)ctl.GetType().GetField(name, Private).GetValue(ctl);
+            return Fields.Get<T>(ctl, name);
         }
 
         /// <summary>Lets the workers finish and their completions (and the reload they start) run.</summary>

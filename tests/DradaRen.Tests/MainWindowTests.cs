@@ -19,11 +19,6 @@ namespace DradaRen.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Private).GetValue(o);
-        }
-
         /// <summary>Raises a control's event through its backing delegate, as the control itself does.</summary>
         static void Raise(object o, string eventName, EventArgs e)
         {
@@ -53,14 +48,14 @@ namespace DradaRen.Tests
             form.ClientSize = main.Size;
             form.Controls.Add(main);
             form.Show();
-            LeftControlPanel left = Get<LeftControlPanel>(main, "leftControlPanel1");
+            LeftControlPanel left = Fields.Get<LeftControlPanel>(main, "leftControlPanel1");
             PumpUntil(() => left.TaskList.Count == 2);
             ManagerTaskItem item = left.TaskList.Single(i => i.TaskItem.TaskID == second.TaskID);
 
             Raise(left, "ItemCommandBtnMouseClick", new ItemCommandBtnMouseClickEventArgs(item, CommandType.DataCommand));
-            FlashControlBase contain2 = Get<FlashControlBase>(main, "contain2");
+            FlashControlBase contain2 = Fields.Get<FlashControlBase>(main, "contain2");
             Assert.True(contain2.Visible);
-            DataGridView grid = Get<DataGridView>(Get<DataManagerControlEx>(main, "exportCtl"), "dgvScene");
+            DataGridView grid = Fields.Get<DataGridView>(Fields.Get<DataManagerControlEx>(main, "exportCtl"), "dgvScene");
             PumpUntil(() => grid.Rows.Count == 2);
             Raise(contain2, "HideContainer", EventArgs.Empty);
             Assert.False(contain2.Visible);
@@ -73,7 +68,7 @@ namespace DradaRen.Tests
             Assert.DoesNotContain(item, left.TaskList);
             Assert.Equal(first.TaskID.ToString(), db.ExecuteScalar("SELECT TaskID FROM " + TaskManager.TaskTableName));
 
-            Raise(Get<HeaderControl>(main, "headerControl1"), "SoftClosing", EventArgs.Empty);
+            Raise(Fields.Get<HeaderControl>(main, "headerControl1"), "SoftClosing", EventArgs.Empty);
             Assert.True(form.IsDisposed);
             TaskManager.TaskItems.Clear();
         }

@@ -25,11 +25,6 @@ namespace DradaRen.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rules", "SiteRules.xml"), DirectoryHelper.RuleXmlFileName, true);
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static string[] Names(SiteListItemCollect items)
         {
             return items.Cast<SiteItem>().Select(s => s.Name).ToArray();
@@ -53,7 +48,7 @@ namespace DradaRen.Tests
 
         static Point CenterOfItem(SiteListControl list, int index)
         {
-            Rectangle rect = Get<List<Rectangle>>(list, "rects")[index];
+            Rectangle rect = Fields.Get<List<Rectangle>>(list, "rects")[index];
             return new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
         }
 
@@ -61,8 +56,8 @@ namespace DradaRen.Tests
         public void CheckingHasFax_LeavesOnlyTheSitesWithFax()
         {
             SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
-            SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
-            Get<CheckButton>(ctl, "chkHasFax").Checked = true;
+            SiteListControl list = Fields.Get<SiteListControl>(ctl, "siteListControl1");
+            Fields.Get<CheckButton>(ctl, "chkHasFax").Checked = true;
             Assert.Equal(new[] { "企业名录网", "机电商务网", "化工贸易网" }, Names(list.Items));
             Assert.Equal(3, list.CurrentSiteNumber);
         }
@@ -71,15 +66,15 @@ namespace DradaRen.Tests
         public void Filters_AllCheckedMustHold_AndUncheckingRestoresTheList()
         {
             SelectSiteControlEx ctl = new SelectSiteControlEx();
-            SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
-            CheckButton mobile = Get<CheckButton>(ctl, "chkHasMobile");
+            SiteListControl list = Fields.Get<SiteListControl>(ctl, "siteListControl1");
+            CheckButton mobile = Fields.Get<CheckButton>(ctl, "chkHasMobile");
             mobile.Checked = true;
-            Get<CheckButton>(ctl, "chkHasCity").Checked = true;
+            Fields.Get<CheckButton>(ctl, "chkHasCity").Checked = true;
             Assert.Equal(new[] { "企业名录网", "北方企业库" }, Names(list.Items));
-            Get<CheckButton>(ctl, "chkHasQQ").Checked = true;
+            Fields.Get<CheckButton>(ctl, "chkHasQQ").Checked = true;
             Assert.Empty(Names(list.Items));
-            Get<CheckButton>(ctl, "chkHasQQ").Checked = false;
-            Get<CheckButton>(ctl, "chkHasCity").Checked = false;
+            Fields.Get<CheckButton>(ctl, "chkHasQQ").Checked = false;
+            Fields.Get<CheckButton>(ctl, "chkHasCity").Checked = false;
             mobile.Checked = false;
             Assert.Equal(7, list.Items.Count);
         }
@@ -90,8 +85,8 @@ namespace DradaRen.Tests
             SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
             using (Show(ctl))
             {
-                SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
-                Get<CheckButton>(ctl, "chkHasFax").Checked = true;
+                SiteListControl list = Fields.Get<SiteListControl>(ctl, "siteListControl1");
+                Fields.Get<CheckButton>(ctl, "chkHasFax").Checked = true;
                 List<SelectSiteCompletedEventArgs> raised = new List<SelectSiteCompletedEventArgs>();
                 ctl.SelectSiteCompleted += (s, e) => raised.Add(e);
 
@@ -113,9 +108,9 @@ namespace DradaRen.Tests
             SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
             using (Show(ctl))
             {
-                SiteListControl list = Get<SiteListControl>(ctl, "siteListControl1");
+                SiteListControl list = Fields.Get<SiteListControl>(ctl, "siteListControl1");
                 Assert.Equal(7, list.CurrentSiteNumber);
-                Get<TextBox>(Get<DradaRen.UI.Controls.MyTextBoxEx.MyTextBoxEx>(ctl, "myTextBoxEx1"), "textBox1").Text = "商务";
+                Fields.Get<TextBox>(Fields.Get<DradaRen.UI.Controls.MyTextBoxEx.MyTextBoxEx>(ctl, "myTextBoxEx1"), "textBox1").Text = "商务";
                 Assert.Equal(2, list.CurrentSiteNumber);
                 Click(list, CenterOfItem(list, 1));
                 Assert.Equal("机电商务网", list.SelectedItem.Name);
@@ -137,7 +132,7 @@ namespace DradaRen.Tests
             int raised = 0;
             ctl.StopAllBtnClick += (s, e) => raised++;
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<PictureBox>(ctl, "btnStop"), new object[] { EventArgs.Empty });
+                .Invoke(Fields.Get<PictureBox>(ctl, "btnStop"), new object[] { EventArgs.Empty });
             Assert.Equal(1, raised);
         }
 
@@ -151,9 +146,9 @@ namespace DradaRen.Tests
                 new SiteItem { Name = "b", CanSelectCatelog = true, CanSelectSubSubCatelog = true },
             });
             typeof(SearchControl).GetMethod("InitCatagoryControlState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, null);
-            Assert.True(Get<OptionDropDownControl>(ctl, "oddCatagory").Enabled);
-            Assert.False(Get<OptionDropDownControl>(ctl, "oddSubCatagory").Enabled);
-            Assert.False(Get<OptionDropDownControl>(ctl, "oddSubSubCatagory").Enabled);
+            Assert.True(Fields.Get<OptionDropDownControl>(ctl, "oddCatagory").Enabled);
+            Assert.False(Fields.Get<OptionDropDownControl>(ctl, "oddSubCatagory").Enabled);
+            Assert.False(Fields.Get<OptionDropDownControl>(ctl, "oddSubSubCatagory").Enabled);
         }
     }
 }

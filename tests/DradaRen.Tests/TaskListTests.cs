@@ -27,11 +27,6 @@ namespace DradaRen.Tests
             return item;
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Private).GetValue(o);
-        }
-
         static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, Private).Invoke(o, args);
@@ -71,10 +66,10 @@ namespace DradaRen.Tests
         {
             Form form; ManagerTaskItem[] items;
             LeftControlPanel panel = Panel(out form, out items);
-            TaskListControlEx4 list = Get<TaskListControlEx4>(panel, "taskListCtl");
+            TaskListControlEx4 list = Fields.Get<TaskListControlEx4>(panel, "taskListCtl");
             Assert.Equal(3, panel.TaskNum);
-            Assert.Equal("3", Get<Label>(panel, "labTaskNums").Text);
-            Assert.Equal("243", Get<Label>(panel, "labRecordNums").Text);
+            Assert.Equal("3", Fields.Get<Label>(panel, "labTaskNums").Text);
+            Assert.Equal("243", Fields.Get<Label>(panel, "labRecordNums").Text);
             Assert.Equal(new[] { items[0], items[1] }, panel.DisplayedTaskList);
 
             using (Bitmap bmp = new Bitmap(list.Width, list.Height))
@@ -99,7 +94,7 @@ namespace DradaRen.Tests
         {
             Form form; ManagerTaskItem[] items;
             LeftControlPanel panel = Panel(out form, out items);
-            TaskListControlEx4 list = Get<TaskListControlEx4>(panel, "taskListCtl");
+            TaskListControlEx4 list = Fields.Get<TaskListControlEx4>(panel, "taskListCtl");
             ItemCommandBtnMouseClickEventArgs args = null;
             panel.ItemCommandBtnMouseClick += (s, e) => args = e;
             MouseDown(list, Center(ButtonRect(list, 1, 1)));
@@ -114,7 +109,7 @@ namespace DradaRen.Tests
         {
             Form form; ManagerTaskItem[] items;
             LeftControlPanel panel = Panel(out form, out items);
-            TaskListControlEx4 list = Get<TaskListControlEx4>(panel, "taskListCtl");
+            TaskListControlEx4 list = Fields.Get<TaskListControlEx4>(panel, "taskListCtl");
             ItemCommandBtnMouseClickEventArgs args = null;
             list.ItemCommandBtnMouseClick += (s, e) => args = e;
             MouseDown(list, Center(ButtonRect(list, 0, 0)));
@@ -142,7 +137,7 @@ namespace DradaRen.Tests
         {
             Form form; ManagerTaskItem[] items;
             LeftControlPanel panel = Panel(out form, out items);
-            TaskListControlEx4 list = Get<TaskListControlEx4>(panel, "taskListCtl");
+            TaskListControlEx4 list = Fields.Get<TaskListControlEx4>(panel, "taskListCtl");
             ManagerTaskItem clicked = null;
             int commands = 0;
             panel.ItemMouseClick += (s, e) => clicked = e.Item;
@@ -176,19 +171,19 @@ namespace DradaRen.Tests
         {
             Form form; ManagerTaskItem[] items;
             LeftControlPanel panel = Panel(out form, out items);
-            typeof(Control).GetMethod("OnClick", Private).Invoke(Get<Label>(panel, "labCompleted"), new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", Private).Invoke(Fields.Get<Label>(panel, "labCompleted"), new object[] { EventArgs.Empty });
             Assert.Equal(new[] { items[2] }, panel.DisplayedTaskList);
 
             ManagerTaskItem done = Item("深圳 电子", 5, true);
             panel.TaskList.Add(Item("杭州 服装", 7, false));
             panel.TaskList.Add(done);
             Assert.Equal(new[] { items[2], done }, panel.DisplayedTaskList);
-            Assert.Equal("5", Get<Label>(panel, "labTaskNums").Text);
+            Assert.Equal("5", Fields.Get<Label>(panel, "labTaskNums").Text);
 
             panel.TaskList.Remove(items[2]);
             Assert.Equal(new[] { done }, panel.DisplayedTaskList);
 
-            typeof(Control).GetMethod("OnClick", Private).Invoke(Get<Label>(panel, "labRun"), new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnClick", Private).Invoke(Fields.Get<Label>(panel, "labRun"), new object[] { EventArgs.Empty });
             Assert.Equal(3, panel.DisplayedTaskList.Count);
             form.Close();
         }
