@@ -102,13 +102,34 @@ namespace DradaRen.UI.Controls.TaskCreate
         public event EventHandler<SelectSiteCompletedEventArgs> SelectSiteCompleted;
 
         /// <summary>
-        /// 从站点列表文件读出全部站点（只读一次）
+        /// 从站点列表文件读出全部站点
         /// </summary>
-        private void LoadSites()
+        internal static List<SiteItem> ReadSites()
         {
             using (System.IO.Stream stream = System.IO.File.OpenRead(DirectoryHelper.RuleXmlFileName))
-                this.sites = (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
-            this.isLoaded = true;
+                return (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
+        }
+
+        /// <summary>
+        /// 具备各勾选项的站点
+        /// </summary>
+        internal static SiteListItemCollect Filter(List<SiteItem> sites, SiteListControl owner, CheckButton province, CheckButton city, CheckButton mobile, CheckButton email, CheckButton fax, CheckButton qq)
+        {
+            SiteListItemCollect list = new SiteListItemCollect(owner);
+            foreach (SiteItem site in sites)
+                if ((!province.Checked || site.HasProvince) && (!city.Checked || site.HasCity) && (!mobile.Checked || site.HasMobilePhone)
+                    && (!email.Checked || site.HasEmail) && (!fax.Checked || site.HasFax) && (!qq.Checked || site.HasQQ))
+                    list.Add(site);
+            return list;
+        }
+
+        /// <summary>
+        /// 选中的站点、其可选的地区及勾选的搜索类型
+        /// </summary>
+        internal static SelectSiteCompletedEventArgs CompletedArgs(SiteItem site, CheckButton mobile, CheckButton fax, CheckButton email, CheckButton qq)
+        {
+            SearchType type = mobile.Checked ? SearchType.HasMobile : fax.Checked ? SearchType.HasFax : email.Checked ? SearchType.HasEmail : qq.Checked ? SearchType.HasQQ : SearchType.HasCompanyName;
+            return new SelectSiteCompletedEventArgs(new List<SiteItem> { site }, site.CanSelectProvince, site.CanSelectCity, type);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -122,14 +143,13 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// </summary>
         public void FilterSites()
         {
-            if (!this.isLoaded) this.LoadSites();
-            SiteListItemCollect list = new SiteListItemCollect(this.siteListControl1);
-            foreach (SiteItem site in this.sites)
-                if ((!chkHasProvince.Checked || site.HasProvince) && (!chkHasCity.Checked || site.HasCity) && (!chkHasMobile.Checked || site.HasMobilePhone)
-                    && (!chkHasEmail.Checked || site.HasEmail) && (!chkHasFax.Checked || site.HasFax) && (!chkHasQQ.Checked || site.HasQQ))
-                    list.Add(site);
+            if (!this.isLoaded)
+            {
+                this.sites = ReadSites();
+                this.isLoaded = true;
+            }
             this.SuspendPaint();
-            this.siteListControl1.Items = list;
+            this.siteListControl1.Items = Filter(this.sites, this.siteListControl1, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ);
             this.ResumePaint();
         }
 
@@ -138,10 +158,8 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// </summary>
         protected virtual void OnSelectSiteCompleted()
         {
-            SiteItem site = this.siteListControl1.SelectedItem;
-            SearchType type = chkHasMobile.Checked ? SearchType.HasMobile : chkHasFax.Checked ? SearchType.HasFax : chkHasEmail.Checked ? SearchType.HasEmail : chkHasQQ.Checked ? SearchType.HasQQ : SearchType.HasCompanyName;
             if (this.SelectSiteCompleted != null)
-                this.SelectSiteCompleted(this, new SelectSiteCompletedEventArgs(new List<SiteItem> { site }, site.CanSelectProvince, site.CanSelectCity, type));
+                this.SelectSiteCompleted(this, CompletedArgs(this.siteListControl1.SelectedItem, chkHasMobile, chkHasFax, chkHasEmail, chkHasQQ));
         }
 
         /// <summary>

@@ -66,16 +66,6 @@ namespace DradaRen.UI.Controls.TaskCreate
         public event EventHandler<SelectSiteCompletedEventArgs> SelectSiteCompleted;
 
 
-        /// <summary>
-        /// 从站点列表文件读出全部站点（只读一次）
-        /// </summary>
-        private void LoadSites()
-        {
-            using (System.IO.Stream stream = System.IO.File.OpenRead(DirectoryHelper.RuleXmlFileName))
-                this.sites = (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
-            this.isLoaded = true;
-        }
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
@@ -87,14 +77,13 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// </summary>
         public void FilterSites()
         {
-            if (!this.isLoaded) this.LoadSites();
-            SiteListItemCollect list = new SiteListItemCollect(this.siteListControl1);
-            foreach (SiteItem site in this.sites)
-                if ((!chkHasProvince.Checked || site.HasProvince) && (!chkHasCity.Checked || site.HasCity) && (!chkHasMobile.Checked || site.HasMobilePhone)
-                    && (!chkHasEmail.Checked || site.HasEmail) && (!chkHasFax.Checked || site.HasFax) && (!chkHasQQ.Checked || site.HasQQ))
-                    list.Add(site);
+            if (!this.isLoaded)
+            {
+                this.sites = SelectSiteControlEx.ReadSites();
+                this.isLoaded = true;
+            }
             this.SuspendPaint();
-            this.siteListControl1.Items = list;
+            this.siteListControl1.Items = SelectSiteControlEx.Filter(this.sites, this.siteListControl1, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ);
             this.ResumePaint();
         }
 
@@ -103,10 +92,8 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// </summary>
         protected virtual void OnSelectSiteCompleted()
         {
-            SiteItem site = this.siteListControl1.SelectedItem;
-            SearchType type = chkHasMobile.Checked ? SearchType.HasMobile : chkHasFax.Checked ? SearchType.HasFax : chkHasEmail.Checked ? SearchType.HasEmail : chkHasQQ.Checked ? SearchType.HasQQ : SearchType.HasCompanyName;
             if (this.SelectSiteCompleted != null)
-                this.SelectSiteCompleted(this, new SelectSiteCompletedEventArgs(new List<SiteItem> { site }, site.CanSelectProvince, site.CanSelectCity, type));
+                this.SelectSiteCompleted(this, SelectSiteControlEx.CompletedArgs(this.siteListControl1.SelectedItem, chkHasMobile, chkHasFax, chkHasEmail, chkHasQQ));
         }
 
         //在重新过滤前挂起界面的重绘
