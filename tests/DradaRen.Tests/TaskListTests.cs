@@ -83,7 +83,7 @@ namespace DradaRen.Tests
                 {
                     Rectangle rect = (Rectangle)Call(list, "GetItemRect", i);
                     Color expected = i < 2 ? list.DefaultBgColor : list.BackColor;
-                    Assert.Equal(expected.ToArgb(), bmp.GetPixel(rect.Right - 3, rect.Top + rect.Height / 2).ToArgb());
+                    Assert.Equal(expected.ToArgb(), bmp.GetPixel(rect.Right - 3, rect.Bottom - 10).ToArgb());
                 }
             }
             form.Close();
