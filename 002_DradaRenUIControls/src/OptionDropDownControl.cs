@@ -175,17 +175,25 @@ namespace DradaRen.UI.Controls
         }
 
         /// <summary>
-        /// 画出边框、当前选项的文字和下拉箭头
+        /// 画出边框（不可用时灰底）、当前选项的文字（未选时灰色的控件文字）和下拉箭头
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (!Enabled)
+                e.Graphics.FillRectangle(Brushes.Gainsboro, ClientRectangle);
             e.Graphics.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
+            string text = Text;
+            Color color = Color.Gray;
             foreach (object item in datas)
             {
                 if (object.Equals(GetItemValue(item), editValue))
-                    TextRenderer.DrawText(e.Graphics, GetItemText(item), Font, new Rectangle(4, 0, Width - 20, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                {
+                    text = GetItemText(item);
+                    color = ForeColor;
+                }
             }
+            TextRenderer.DrawText(e.Graphics, text, Font, new Rectangle(4, 0, Width - 20, Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             e.Graphics.FillPolygon(Brushes.Gray, new Point[] { new Point(Width - 14, Height / 2 - 2), new Point(Width - 6, Height / 2 - 2), new Point(Width - 10, Height / 2 + 2) });
         }
 

@@ -20,12 +20,12 @@ namespace DradaRen.Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>Raises a control's event through its backing delegate, as the control itself does.</summary>
-        static void Raise(object o, string eventName, EventArgs e)
+        internal static void Raise(object o, string eventName, EventArgs e)
         {
             ((Delegate)o.GetType().GetField(eventName, Private).GetValue(o)).DynamicInvoke(o, e);
         }
 
-        static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 10000)

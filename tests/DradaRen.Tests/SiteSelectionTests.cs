@@ -126,29 +126,50 @@ namespace DradaRen.Tests
         }
 
         [Fact]
-        public void SearchControl_StopButtonRaisesStopAllBtnClick()
+        public void SearchControl_ButtonsRaiseTheirEvents()
         {
             SearchControl ctl = new SearchControl();
-            int raised = 0;
-            ctl.StopAllBtnClick += (s, e) => raised++;
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Fields.Get<PictureBox>(ctl, "btnStop"), new object[] { EventArgs.Empty });
-            Assert.Equal(1, raised);
+            string raised = "";
+            ctl.StopAllBtnClick += (s, e) => raised += "stop ";
+            ctl.ChangeSiteBtnClick += (s, e) => raised += "site ";
+            ctl.DeleteRepeatBtnClick += (s, e) => raised += "repeat ";
+            ctl.SetSpeedBtnClick += (s, e) => raised += "speed";
+            foreach (string name in new[] { "btnStop", "btnChangeSite", "btnDelRepeat", "btnSpeed" })
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Fields.Get<Control>(ctl, name), new object[] { EventArgs.Empty });
+            Assert.Equal("stop site repeat speed", raised);
         }
 
         [Fact]
-        public void SearchControl_EnablesOnlyTheCategoryPickersEverySelectedSiteAllows()
+        public void MainWindow_ChangeSiteShowsTheSiteList_TheChoiceClosesItAndSetsTheCategoryPickers()
         {
-            SearchControl ctl = new SearchControl();
-            typeof(SearchControl).GetField("selectedSiteItems", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ctl, new List<SiteItem>
+            TestDb.Create();
+            bool loaded = false;
+            EventHandler<DradaRen.Module.ManagerTaskItemsLoadedEventArgs> onLoaded = (s, e) => loaded = true;
+            DradaRen.Module.TaskManager.ManagerTaskItemsLoaded += onLoaded;
+            MainUIControlEx main = new MainUIControlEx();
+            using (Show(main))
             {
-                new SiteItem { Name = "a", CanSelectCatelog = true, CanSelectSubCatelog = true },
-                new SiteItem { Name = "b", CanSelectCatelog = true, CanSelectSubSubCatelog = true },
-            });
-            typeof(SearchControl).GetMethod("InitCatagoryControlState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, null);
-            Assert.True(Fields.Get<OptionDropDownControl>(ctl, "oddCatagory").Enabled);
-            Assert.False(Fields.Get<OptionDropDownControl>(ctl, "oddSubCatagory").Enabled);
-            Assert.False(Fields.Get<OptionDropDownControl>(ctl, "oddSubSubCatagory").Enabled);
+                MainWindowTests.PumpUntil(() => loaded);
+                DradaRen.Module.TaskManager.ManagerTaskItemsLoaded -= onLoaded;
+                SearchControl search = Fields.Get<SearchControl>(main, "searchControl1");
+                FlashControlBase contain = Fields.Get<FlashControlBase>(main, "contain");
+                Fields.Get<Button>(search, "btnChangeSite").PerformClick();
+                Assert.True(contain.Visible);
+                MainWindowTests.Raise(contain, "HideContainer", EventArgs.Empty);
+                Assert.False(contain.Visible);
+
+                Fields.Get<Button>(search, "btnChangeSite").PerformClick();
+                MainWindowTests.Raise(Fields.Get<SelectSiteControlEx2>(main, "selectSiteCtl"), "SelectSiteCompleted", new SelectSiteCompletedEventArgs(new List<SiteItem>
+                {
+                    new SiteItem { Name = "a", CanSelectCatelog = true, CanSelectSubCatelog = true },
+                    new SiteItem { Name = "b", CanSelectCatelog = true, CanSelectSubSubCatelog = true },
+                }, false, false, SearchType.HasFax));
+                Assert.False(contain.Visible);
+                Assert.True(Fields.Get<OptionDropDownControl>(search, "oddCatagory").Enabled);
+                Assert.False(Fields.Get<OptionDropDownControl>(search, "oddSubCatagory").Enabled);
+                Assert.False(Fields.Get<OptionDropDownControl>(search, "oddSubSubCatagory").Enabled);
+            }
         }
     }
 }

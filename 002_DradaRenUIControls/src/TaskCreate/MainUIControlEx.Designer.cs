@@ -52,12 +52,15 @@ namespace DradaRen.UI.Controls.TaskCreate
 
             this.searchControl1.Dock = DockStyle.Fill;
             this.searchControl1.StopAllBtnClick += this.searchControl1_StopAllBtnClick;
+            this.searchControl1.ChangeSiteBtnClick += this.searchControl1_ChangeSiteBtnClick;
 
             this.selectSiteCtl.Dock = DockStyle.Fill;
             this.contain.Dock = DockStyle.Fill;
             this.contain.Visible = false;
             this.contain.ContainControls.Add(this.selectSiteCtl);
             this.contain.CurrentCtl = this.selectSiteCtl;
+            this.contain.HideContainer += this.contain_HideContainer;
+            this.selectSiteCtl.SelectSiteCompleted += this.selectSiteCtl_SelectSiteCompleted;
 
             this.exportCtl.Dock = DockStyle.Fill;
             this.contain2.Dock = DockStyle.Fill;

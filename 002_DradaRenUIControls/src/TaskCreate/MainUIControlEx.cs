@@ -209,6 +209,30 @@ namespace DradaRen.UI.Controls.TaskCreate
             GradualHideControl2();
         }
 
+        /// <summary>
+        /// 选择站点：显示站点选择容器
+        /// </summary>
+        private void searchControl1_ChangeSiteBtnClick(object sender, System.EventArgs e)
+        {
+            contain.Visible = true;
+            contain.BringToFront();
+            containVisible = true;
+        }
+
+        private void contain_HideContainer(object sender, System.EventArgs e)
+        {
+            GradualHideControl();
+        }
+
+        /// <summary>
+        /// 站点选择完成：收起站点选择容器，把选中的站点交给搜索控件
+        /// </summary>
+        private void selectSiteCtl_SelectSiteCompleted(object sender, SelectSiteCompletedEventArgs e)
+        {
+            GradualHideControl();
+            searchControl1.SetSelectedSites(e.SelectedSites, e.SearchType);
+        }
+
         private void updateManager_EndUpdate(object sender, DradaRen.SoftUpdateManager.UpdateEventArgs e)
         {
             this.DisplayUpdateMsg("在线更新完成,重启软件即可应用更新。");
@@ -223,6 +247,15 @@ namespace DradaRen.UI.Controls.TaskCreate
         private static void BeginLoadTaskItems()
         {
             DradaRen.Module.TaskManager.BeginLoadTaskItems();
+        }
+
+        /// <summary>
+        /// 收起站点选择容器
+        /// </summary>
+        private void GradualHideControl()
+        {
+            contain.Visible = false;
+            containVisible = false;
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.picRunning = new PictureBox();
             this.btnDelRepeat = new Button();
             this.btnSpeed = new Button();
+            this.btnChangeSite = new Button();
             this.flpSearchOption = new FlowLayoutPanel();
             this.oddCatagory = new OptionDropDownControl();
             this.oddSubCatagory = new OptionDropDownControl();
@@ -37,11 +38,18 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.picRunning.Bounds = new Rectangle(74, 10, 16, 16);
             this.picRunning.BorderStyle = BorderStyle.FixedSingle;
             this.picRunning.Visible = false;
+            this.btnChangeSite.Text = "选择站点";
+            this.btnChangeSite.Bounds = new Rectangle(96, 6, 80, 24);
+            this.btnChangeSite.Click += this.btnChangeSite_Click;
             this.btnDelRepeat.Text = "删除重复";
-            this.btnDelRepeat.Bounds = new Rectangle(96, 6, 80, 24);
+            this.btnDelRepeat.Bounds = new Rectangle(182, 6, 80, 24);
+            this.btnDelRepeat.Visible = false;
+            this.btnDelRepeat.Click += this.btnDelRepeat_Click;
             this.btnSpeed.Text = "搜索速度";
-            this.btnSpeed.Bounds = new Rectangle(182, 6, 80, 24);
-            this.panel1.Controls.AddRange(new Control[] { this.btnStop, this.picRunning, this.btnDelRepeat, this.btnSpeed });
+            this.btnSpeed.Bounds = new Rectangle(268, 6, 80, 24);
+            this.btnSpeed.Visible = false;
+            this.btnSpeed.Click += this.btnSpeed_Click;
+            this.panel1.Controls.AddRange(new Control[] { this.btnStop, this.picRunning, this.btnChangeSite, this.btnDelRepeat, this.btnSpeed });
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Height = 36;
             // 分类选择框

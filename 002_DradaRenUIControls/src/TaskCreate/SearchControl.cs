@@ -209,6 +209,16 @@ namespace DradaRen.UI.Controls.TaskCreate
         #endregion
 
         #region 辅助程序
+        /// <summary>
+        /// 记下选中的站点与搜索类型，并按这些站点启用分类选择框
+        /// </summary>
+        public void SetSelectedSites(List<SiteItem> sites, SearchType type)
+        {
+            selectedSiteItems = sites;
+            searchType = type;
+            FillMutileSiteCatagoryControl();
+        }
+
         private void FillMutileSiteCatagoryControl()
         {
             InitCatagoryControlState();
@@ -235,6 +245,24 @@ namespace DradaRen.UI.Controls.TaskCreate
         private void btnStop_Click(object sender, EventArgs e)
         {
             if (StopAllBtnClick != null) StopAllBtnClick(this, e);
+        }
+
+        //选择站点
+        private void btnChangeSite_Click(object sender, EventArgs e)
+        {
+            if (ChangeSiteBtnClick != null) ChangeSiteBtnClick(this, e);
+        }
+
+        //删除重复
+        private void btnDelRepeat_Click(object sender, EventArgs e)
+        {
+            if (DeleteRepeatBtnClick != null) DeleteRepeatBtnClick(this, e);
+        }
+
+        //搜索速度
+        private void btnSpeed_Click(object sender, EventArgs e)
+        {
+            if (SetSpeedBtnClick != null) SetSpeedBtnClick(this, e);
         }
 
         public DradaRen.Module.ManagerState SearchState
