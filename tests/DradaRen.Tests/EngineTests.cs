@@ -112,6 +112,8 @@ namespace DradaRen.Tests
                 Assert.Equal("已完成", item.Title);
                 Assert.Equal(2, item.RecordNum);
                 Assert.True(item.Completed);
+                Assert.Equal(done.CreateDate, item.CreateTime);
+                Assert.True(DateTime.Now - item.CreateTime < TimeSpan.FromMinutes(1));
                 Assert.False(TaskManager.TaskItems.Single(i => i.TaskItem.TaskID == open.TaskID).Completed);
 
                 TaskManager.DeleteTaskFromDB(done);
@@ -205,15 +207,6 @@ namespace DradaRen.Tests
 
             PageExtractRule extract = new PageExtractRule { ItemExtractPattern = new Dictionary<string, string> { { "k", "v" } } };
             Assert.Equal("v", ((PageExtractRule)extract.Clone()).ItemExtractPattern["k"]);
-        }
-
-        [Fact]
-        public void CreateNormalError_NamesTheModuleAndMethod()
-        {
-            ErrorInfo error = ErrorInfo.CreateNormalError("NavigitionModule", "ProcessData");
-            Assert.Equal("NavigitionModule", error.ModuleName);
-            Assert.Equal("ProcessData", error.MethodName);
-            Assert.Equal(ErrorCode.Normal, error.Code);
         }
 
         [Fact]

@@ -327,6 +327,14 @@ namespace DradaRen.Infrastructure.SerchTasks
 
         #region Members
         /// <summary>
+        /// 新建任务，创建日期为当前时间
+        /// </summary>
+        public Task()
+        {
+            createDate = DateTime.Now;
+        }
+
+        /// <summary>
         /// 属性变更检查
         /// </summary>
         [field: NonSerialized]
