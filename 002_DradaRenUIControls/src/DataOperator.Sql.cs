@@ -64,6 +64,18 @@ namespace DradaRen.UI.Controls
             return rules;
         }
 
+        /// <summary>
+        /// 企业信息中可匹配内容的字段（数据库字段名与中文名），按字段编号排序
+        /// </summary>
+        public static List<BindingItem> GetMatchFields()
+        {
+            List<BindingItem> fields = new List<BindingItem>();
+            foreach (RuleAttribute rule in GetRules())
+                if (rule.CanMatch)
+                    fields.Add(new BindingItem(rule.DbFieldName, rule.ChinaName));
+            return fields;
+        }
+
         #endregion
 
         #region 查询

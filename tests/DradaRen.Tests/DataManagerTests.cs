@@ -192,6 +192,17 @@ namespace DradaRen.Tests
             Assert.Equal("庚公司", book.GetSheetAt(2).GetRow(1).GetCell(0).StringCellValue);
             Assert.All(Rows(taskA).Rows.Cast<DataRow>(), r => Assert.True(Convert.ToBoolean(r["Exported"])));
             Assert.All(Rows(taskB).Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["Exported"])));
+
+            // 综合导出 → 导出Excel writes the same header row
+            WhenShown<ExportFrm>(frm => ((Button)typeof(ExportFrm).GetField("btnExportExcel", Private).GetValue(frm)).PerformClick());
+            Click("btnExportSet");
+            Assert.Equal(Header(file), Header(Directory.GetFiles(exportDir, "*.xls").Single(f => f != file)));
+        }
+
+        static string[] Header(string file)
+        {
+            using (FileStream stream = File.OpenRead(file))
+                return new HSSFWorkbook(stream).GetSheetAt(0).GetRow(0).Cells.Select(c => c.StringCellValue).ToArray();
         }
 
         [Theory]

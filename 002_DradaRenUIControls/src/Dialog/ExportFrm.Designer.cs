@@ -1,30 +1,11 @@
-using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
-using DradaRen.Infrastructure;
-using DradaRen.Infrastructure.OutPutDatas;
 
 namespace DradaRen.UI.Controls.Dialog
 {
     partial class ExportFrm
     {
         private Button button5;
-
-        /// <summary>
-        /// 企业信息中可匹配内容的字段（Rule 特征的数据库字段名与中文名）
-        /// </summary>
-        internal static List<BindingItem> GetCompanyFields()
-        {
-            List<BindingItem> fields = new List<BindingItem>();
-            foreach (PropertyInfo property in typeof(CompanyInfo).GetProperties())
-            {
-                RuleAttribute rule = (RuleAttribute)System.Attribute.GetCustomAttribute(property, typeof(RuleAttribute));
-                if (rule != null && rule.CanMatch)
-                    fields.Add(new BindingItem(rule.DbFieldName, rule.ChinaName));
-            }
-            return fields;
-        }
 
         /// <summary>
         /// 一组导出选项：标题、勾选框和导出按钮自上而下排列
@@ -109,7 +90,7 @@ namespace DradaRen.UI.Controls.Dialog
             this.checkedListBox1.CheckOnClick = true;
             this.checkedListBox1.Location = new Point(6, 30);
             this.checkedListBox1.Size = new Size(326, 304);
-            foreach (BindingItem item in GetCompanyFields())
+            foreach (BindingItem item in DataOperator.GetMatchFields())
                 this.checkedListBox1.Items.Add(item, true);
             this.myPanel1.Controls.Add(this.checkedListBox1);
             this.btnExportExcel.Location = new Point(6, 342);

@@ -47,8 +47,8 @@ namespace DradaRen.UI.Controls.Dialog
             this.SuspendLayout();
             this.msgFormHeaderControl1.Title = "替换内容与删除重复";
             this.msgFormHeaderControl1.CloseClick += new System.EventHandler(this.picClose_Click);
-            this.optionDropDownControl1.SetDatas(ExportFrm.GetCompanyFields(), "ChinaName", "DbFieldName");
-            this.optionDropDownControl3.SetDatas(ExportFrm.GetCompanyFields(), "ChinaName", "DbFieldName");
+            this.optionDropDownControl1.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
+            this.optionDropDownControl3.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
             this.optionDropDownControl2.SetDatas(new object[] { new BindingItem("0", "替换查找到的内容"), new BindingItem("1", "替换整个字段") }, "ChinaName", "DbFieldName");
             this.groupBox1.Text = "替换内容";
             this.groupBox1.Location = new Point(10, 38);

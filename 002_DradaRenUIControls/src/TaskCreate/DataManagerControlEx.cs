@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using DradaRen.Infrastructure;
 using DradaRen.UI.Controls.Dialog;
 
 namespace DradaRen.UI.Controls.TaskCreate
@@ -214,10 +213,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             ExportFrm.ExportOption option = new ExportFrm.ExportOption();
             option.ExportDataType = type;
-            option.ExportFields = new List<BindingItem>();
-            foreach (RuleAttribute rule in DataOperator.GetRules())
-                if (rule.CanMatch)
-                    option.ExportFields.Add(new BindingItem(rule.DbFieldName, rule.ChinaName));
+            option.ExportFields = DataOperator.GetMatchFields();
             option.DeleteInvalidRecord = false;
             return ExportRecords(option);
         }
