@@ -2,6 +2,7 @@ using DradaRen;
 using DradaRen.Module;
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DradaRen.UI.Controls.TaskCreate
@@ -125,6 +126,53 @@ namespace DradaRen.UI.Controls.TaskCreate
         public ManagerTaskItem FindItem(Guid id)
         {
             return taskListCtl.FindItem(id);
+        }
+
+        /// <summary>
+        /// 切换任务列表显示的类型，并标出当前的切换标签
+        /// </summary>
+        private void SetDisplayType(DisplayItemType type)
+        {
+            taskListCtl.DisplayType = type;
+            pnlRun.BackColor = type == DisplayItemType.StarttingOrPaused ? Color.White : Color.Gainsboro;
+            pnlComplete.BackColor = type == DisplayItemType.Completed ? Color.White : Color.Gainsboro;
+        }
+
+        private void labRun_Click(object sender, EventArgs e)
+        {
+            SetDisplayType(DisplayItemType.StarttingOrPaused);
+        }
+
+        private void labCompleted_Click(object sender, EventArgs e)
+        {
+            SetDisplayType(DisplayItemType.Completed);
+        }
+
+        private void taskList_ItemMouseClick(object sender, ItemMouseClickEventArgs e)
+        {
+            if (ItemMouseClick != null)
+                ItemMouseClick(this, e);
+        }
+
+        private void taskList_ItemCommandBtnMouseClick(object sender, ItemCommandBtnMouseClickEventArgs e)
+        {
+            if (ItemCommandBtnMouseClick != null)
+                ItemCommandBtnMouseClick(this, e);
+        }
+
+        /// <summary>
+        /// 任务列表改变：更新任务数与记录数，并转发事件
+        /// </summary>
+        private void taskList_ItemListChanged(object sender, EventArgs e)
+        {
+            taskNum = TaskList.Count;
+            searchedRecordNum = 0;
+            foreach (ManagerTaskItem item in TaskList)
+                searchedRecordNum += item.RecordNum;
+            labTaskNums.Text = taskNum.ToString();
+            labRecordNums.Text = searchedRecordNum.ToString();
+            if (ItemListChanged != null)
+                ItemListChanged(this, e);
         }
     }
 }
