@@ -29,19 +29,6 @@ namespace DradaRen.UI.Controls.MyRadioButton
         }
 
         /// <summary>
-        /// 按钮样式
-        /// </summary>
-        private CheckButtonStyle style = CheckButtonStyle.Checked;
-        /// <summary>
-        /// 按钮样式：Checked 点击切换，Radio 点击选中
-        /// </summary>
-        public CheckButtonStyle Style
-        {
-            get { return style; }
-            set { style = value; }
-        }
-
-        /// <summary>
         /// 选中状态改变
         /// </summary>
         public event EventHandler CheckedChanged;
@@ -54,7 +41,7 @@ namespace DradaRen.UI.Controls.MyRadioButton
 
         protected override void OnClick(EventArgs e)
         {
-            this.Checked = style == CheckButtonStyle.Radio || !isChecked;
+            this.Checked = !isChecked;
             base.OnClick(e);
         }
 

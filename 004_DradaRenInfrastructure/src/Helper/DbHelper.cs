@@ -13,13 +13,6 @@ namespace DradaRen.Helper
         /// 连接字符串
         /// </summary>
         private string connectionString;
-        /// <summary>
-        /// 连接字符串
-        /// </summary>
-        public string ConnectionString
-        {
-            get { return connectionString; }
-        }
 
         /// <summary>
         /// 根据连接字符串新建数据库访问
