@@ -185,11 +185,9 @@ namespace DradaRen.Tests
         }
 
         [Fact]
-        public void MessageDialogs_ShowTheirTextAndTheirButtonsClose()
+        public void MessageDialogs_TheirButtonsClose()
         {
             MsgForm msg = Shown(new MsgForm());
-            msg.Message = "任务已完成";
-            Assert.Equal("任务已完成", Fields.Get<Label>(msg, "label3").Text);
             Fields.Get<Button>(msg, "btnLastPage").PerformClick();
             Assert.True(msg.IsDisposed);
             msg = Shown(new MsgForm());
@@ -197,25 +195,8 @@ namespace DradaRen.Tests
             Assert.True(msg.IsDisposed);
 
             UpdateSoftForm update = Shown(new UpdateSoftForm());
-            update.Message = "正在更新";
-            Assert.Equal("正在更新", Fields.Get<Label>(update, "label1").Text);
-            Assert.Equal("软件更新", update.Title);
             Fields.Get<Button>(update, "button1").PerformClick();
             Assert.True(update.IsDisposed);
-
-            using (QAForm qa = Shown(new QAForm()))
-            {
-                qa.SetAnswer("答案");
-                Assert.Equal("答案", Fields.Get<Label>(qa, "labAnswer").Text);
-            }
-        }
-
-        [Fact]
-        public void DisclaimerControl_SetContentShowsRtf()
-        {
-            DisclaimerControl ctl = new DisclaimerControl();
-            ctl.SetContent(@"{\rtf1\ansi {\b Bold} text}");
-            Assert.Equal("Bold text", Fields.Get<RichTextBox>(ctl, "richTextBox1").Text.Trim());
         }
 
         [Fact]

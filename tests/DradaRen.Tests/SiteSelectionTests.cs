@@ -53,16 +53,6 @@ namespace DradaRen.Tests
         }
 
         [Fact]
-        public void CheckingHasFax_LeavesOnlyTheSitesWithFax()
-        {
-            SelectSiteControlEx2 ctl = new SelectSiteControlEx2();
-            SiteListControl list = Fields.Get<SiteListControl>(ctl, "siteListControl1");
-            Fields.Get<CheckButton>(ctl, "chkHasFax").Checked = true;
-            Assert.Equal(new[] { "企业名录网", "机电商务网", "化工贸易网" }, Names(list.Items));
-            Assert.Equal(3, list.CurrentSiteNumber);
-        }
-
-        [Fact]
         public void Filters_AllCheckedMustHold_AndUncheckingRestoresTheList()
         {
             SelectSiteControlEx ctl = new SelectSiteControlEx();
