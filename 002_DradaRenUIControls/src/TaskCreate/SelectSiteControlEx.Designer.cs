@@ -25,17 +25,8 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.siteListControl1 = new SiteListControl();
             this.SuspendLayout();
             // 过滤按钮
-            string[] texts = { "有公司", "有省份", "有城市", "有手机", "有邮箱", "有传真", "有QQ" };
-            CheckButton[] buttons = { chkHasCompany, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ };
-            for (int i = 0; i < buttons.Length; i++)
-            {
-                buttons[i].Text = texts[i];
-                buttons[i].Bounds = new Rectangle(8 + i * 68, 8, 64, 22);
-                this.myPanel5.Controls.Add(buttons[i]);
-            }
-            this.myTextBoxEx1.Bounds = new Rectangle(8 + buttons.Length * 68, 6, 150, 24);
+            SelectSiteControlEx.LayoutFilterRow(this.myPanel5, 8, this.myTextBoxEx1, chkHasCompany, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ);
             this.myTextBoxEx1.TextChanged += (sender, e) => this.siteListControl1.Search(e.Text);
-            this.myPanel5.Controls.Add(this.myTextBoxEx1);
             this.myPanel5.Dock = DockStyle.Top;
             this.myPanel5.Height = 36;
             // 站点列表

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DradaRen.UI.Controls.MyRadioButton;
 
@@ -108,6 +109,22 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             using (System.IO.Stream stream = System.IO.File.OpenRead(DirectoryHelper.RuleXmlFileName))
                 return (List<SiteItem>)new System.Xml.Serialization.XmlSerializer(typeof(List<SiteItem>)).Deserialize(stream);
+        }
+
+        /// <summary>
+        /// 在过滤栏中从left起依次排开七个过滤按钮，其后是搜索框
+        /// </summary>
+        internal static void LayoutFilterRow(myPanel panel, int left, Control searchBox, params CheckButton[] buttons)
+        {
+            string[] texts = { "有公司", "有省份", "有城市", "有手机", "有邮箱", "有传真", "有QQ" };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].Text = texts[i];
+                buttons[i].Bounds = new Rectangle(left + i * 68, 8, 64, 22);
+                panel.Controls.Add(buttons[i]);
+            }
+            searchBox.Bounds = new Rectangle(left + buttons.Length * 68, 6, 150, 24);
+            panel.Controls.Add(searchBox);
         }
 
         /// <summary>

@@ -35,14 +35,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.label1.Bounds = new Rectangle(8, 10, 60, 20);
             this.label1.Click += this.label1_Click;
             this.myPanel5.Controls.Add(this.label1);
-            string[] texts = { "有公司", "有省份", "有城市", "有手机", "有邮箱", "有传真", "有QQ" };
-            CheckButton[] buttons = { chkHasCompany, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ };
-            for (int i = 0; i < buttons.Length; i++)
-            {
-                buttons[i].Text = texts[i];
-                buttons[i].Bounds = new Rectangle(70 + i * 68, 8, 64, 22);
-                this.myPanel5.Controls.Add(buttons[i]);
-            }
+            SelectSiteControlEx.LayoutFilterRow(this.myPanel5, 70, this.myTextBoxEx1, chkHasCompany, chkHasProvince, chkHasCity, chkHasMobile, chkHasEmail, chkHasFax, chkHasQQ);
             this.chkHasCompany.CheckedChanged += this.chkHasCompany_CheckedChanged;
             this.chkHasProvince.CheckedChanged += this.chkHasProvince_CheckedChanged;
             this.chkHasCity.CheckedChanged += this.chkHasCity_CheckedChanged;
@@ -50,9 +43,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.chkHasEmail.CheckedChanged += this.checkBox1_CheckedChanged;
             this.chkHasFax.CheckedChanged += this.oddSearchType_EditValueChanged;
             this.chkHasQQ.CheckedChanged += this.oddSearchType_EditValueChanged;
-            this.myTextBoxEx1.Bounds = new Rectangle(70 + buttons.Length * 68, 6, 150, 24);
             this.myTextBoxEx1.TextChanged += (sender, e) => this.siteListControl1.Search(e.Text);
-            this.myPanel5.Controls.Add(this.myTextBoxEx1);
             this.myPanel5.Dock = DockStyle.Top;
             this.myPanel5.Height = 36;
             // 站点列表
