@@ -129,6 +129,13 @@ namespace DradaRen.UI.Controls
             DisplayDropDownForm();
         }
 
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (popupContainer != null)
+                popupContainer.CloseIfMouseAway();
+        }
+
         /// <summary>
         /// 关闭上一个弹出容器，新建一个并显示在控件下方
         /// </summary>

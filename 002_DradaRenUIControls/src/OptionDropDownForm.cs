@@ -2,6 +2,7 @@
  * Popup surface for OptionDropDownControl that holds its owner, the item under the mouse and a
  * StringFormat.
  */
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -63,6 +64,12 @@ namespace DradaRen.UI.Controls
             object item = ItemAt(e.Location);
             if (item != null)
                 owner.SelectItem(item);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            ((PopupContainerBase)Parent).CloseIfMouseAway();
         }
 
         /// <summary>

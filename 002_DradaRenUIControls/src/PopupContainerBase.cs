@@ -1,7 +1,8 @@
 /*
  * Base popup surface owned by a MyDownButtonBase, which creates it in CreatePopupForm; Close hides
- * it and then disposes it.
+ * it and then disposes it. It closes when the mouse leaves it or its owner for somewhere else.
  */
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -22,6 +23,23 @@ namespace DradaRen.UI.Controls
         public PopupContainerBase(MyDownButtonBase owner)
         {
             this.owner = owner;
+        }
+
+        /// <summary>
+        /// 鼠标离开下拉按钮或弹出容器时调用：鼠标既不在按钮上也不在容器上时关闭容器，编辑值不变
+        /// </summary>
+        internal void CloseIfMouseAway()
+        {
+            Point mouse = Cursor.Position;
+            shouldDisplay = Bounds.Contains(mouse) || owner.RectangleToScreen(owner.ClientRectangle).Contains(mouse);
+            if (Visible && !shouldDisplay)
+                Close();
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            CloseIfMouseAway();
         }
 
         public void Close()

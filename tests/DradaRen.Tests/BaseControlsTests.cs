@@ -158,7 +158,7 @@ namespace DradaRen.Tests
         }
 
         [Fact]
-        public void OptionDropDown_PressShowsOptions_ChoosingSetsEditValueAndRaises()
+        public void OptionDropDown_PressShowsOptions_LeavingClosesThem_ChoosingSetsEditValueAndRaises()
         {
             OptionDropDownControl picker = new OptionDropDownControl { Size = new Size(150, 24) };
             picker.SetDatas(new[] { new BindingItem("CompName", "企业名称"), new BindingItem("CompQQ", "联系QQ") }, "ChinaName", "DbFieldName");
@@ -169,8 +169,21 @@ namespace DradaRen.Tests
                 int raised = 0;
                 picker.EditValueChanged += (s, e) => raised++;
 
+                // Leaving the picker into its popup keeps it; leaving the popup elsewhere closes it.
+                Point mouse = Cursor.Position;
                 Raise(picker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Control container = Fields.Get<Control>(picker, "popupContainer");
+                Cursor.Position = container.PointToScreen(new Point(5, 5));
+                Raise(picker, "OnMouseLeave", EventArgs.Empty);
+                Assert.True(container.Visible);
+                Cursor.Position = picker.PointToScreen(new Point(5, 200));
+                Raise(Fields.Get<Control>(picker, "popupForm"), "OnMouseLeave", EventArgs.Empty);
+                Assert.True(container.IsDisposed);
+                Assert.Equal(0, raised);
+                Cursor.Position = mouse;
+
+                Raise(picker, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                container = Fields.Get<Control>(picker, "popupContainer");
                 Control popup = Fields.Get<Control>(picker, "popupForm");
                 Assert.True(container.Visible);
                 Assert.Same(container, popup.Parent);
