@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DradaRen.UI.Controls;
 using DradaRen.UI.Controls.Dialog;
@@ -271,6 +272,30 @@ namespace DradaRen.Tests
             contain.HideContainer += (s, e) => raised += "hide";
             Click(Fields.Get<PictureBox>(contain, "picExpand"));
             Assert.Equal("min close hide", raised);
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        struct NamedPair
+        {
+            public long First;
+            public long Second;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string Name;
+        }
+
+        [Fact]
+        public void MyConverter_StructureWithAStringRoundTripsThroughBytes()
+        {
+            NamedPair pair = new NamedPair();
+            pair.First = 1;
+            pair.Second = 2;
+            pair.Name = "abc";
+            for (int i = 0; i < 20; i++)
+            {
+                NamedPair back = MyConverter.ByteToStructure<NamedPair>(MyConverter.StructureToByte(pair));
+                Assert.Equal(2, back.Second);
+                Assert.Equal("abc", back.Name);
+            }
         }
     }
 }

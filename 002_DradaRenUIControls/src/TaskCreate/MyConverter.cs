@@ -23,7 +23,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             IntPtr ptr = Marshal.AllocHGlobal(size);
             try
             {
-                Marshal.StructureToPtr(structure, ptr, true);
+                Marshal.StructureToPtr(structure, ptr, false);
                 Marshal.Copy(ptr, buffer, 0, size);
             }
             finally
