@@ -6,7 +6,7 @@ namespace DradaRen.Module.MMSearchEventArgs
     public class SearcherReceivedPostEventArgs : SearcherModuleEventArgsBase
     {
         private string url;
-        private string receivedPostBytes;
+        private string receivedPost;
 
         public string Url
         {
@@ -15,14 +15,14 @@ namespace DradaRen.Module.MMSearchEventArgs
 
         public string ReceivedPost
         {
-            get { return receivedPostBytes; }
+            get { return receivedPost; }
         }
 
-        public SearcherReceivedPostEventArgs(Guid taskID, string siteName, string url, string receivedPostBytes)
+        public SearcherReceivedPostEventArgs(Guid taskID, string siteName, string url, string receivedPost)
             : base(taskID, siteName)
         {
             this.url = url;
-            this.receivedPostBytes = receivedPostBytes;
+            this.receivedPost = receivedPost;
         }
     }
 }
