@@ -5,7 +5,7 @@ namespace DradaRen.UI.Controls.Dialog
 {
     partial class ExportFrm
     {
-        private Button button5;
+        private Button btnCancel;
 
         /// <summary>
         /// 一组导出选项：标题、勾选框和导出按钮自上而下排列
@@ -65,7 +65,7 @@ namespace DradaRen.UI.Controls.Dialog
             this.chkExportQQWithLinkMan = new CheckBox();
             this.btnExportQQ = new Button();
             this.chkOnlyExportNoExported = new CheckBox();
-            this.button5 = new Button();
+            this.btnCancel = new Button();
             this.SuspendLayout();
             this.msgFormHeaderControl1.Title = "导出数据";
             this.msgFormHeaderControl1.CloseClick += new System.EventHandler(this.picClose_Click);
@@ -103,13 +103,13 @@ namespace DradaRen.UI.Controls.Dialog
             this.chkOnlyExportNoExported.AutoSize = true;
             this.chkOnlyExportNoExported.Location = new Point(10, 430);
             this.chkOnlyExportNoExported.Text = "只导出未导出过的记录";
-            this.button5.Location = new Point(600, 426);
-            this.button5.Size = new Size(100, 26);
-            this.button5.Text = "取消";
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.btnCancel.Location = new Point(600, 426);
+            this.btnCancel.Size = new Size(100, 26);
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             this.ClientSize = new Size(710, 464);
             this.Controls.Add(this.chkOnlyExportNoExported);
-            this.Controls.Add(this.button5);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.msgFormHeaderControl1);
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterParent;

@@ -76,7 +76,7 @@ namespace DradaRen.UI.Controls.Dialog
             this.DialogResult = DialogResult.Cancel;
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
         }

@@ -5,7 +5,7 @@ namespace DradaRen.UI.Controls.Dialog
 {
     partial class ReplaceContentFrm
     {
-        private Button button2;
+        private Button btnCancel;
         private Button btnClose;
 
         /// <summary>
@@ -30,47 +30,47 @@ namespace DradaRen.UI.Controls.Dialog
             this.msgFormHeaderControl1 = new MsgFormHeaderControl();
             this.groupBox1 = new GroupBox();
             this.label1 = new Label();
-            this.optionDropDownControl1 = new OptionDropDownControl();
+            this.optReplaceField = new OptionDropDownControl();
             this.label2 = new Label();
-            this.optionDropDownControl2 = new OptionDropDownControl();
+            this.optReplaceMethod = new OptionDropDownControl();
             this.label3 = new Label();
             this.txtFind = new TextBox();
             this.label4 = new Label();
             this.txtTarget = new TextBox();
             this.btnReplace = new Button();
-            this.button2 = new Button();
+            this.btnCancel = new Button();
             this.groupBox2 = new GroupBox();
             this.label10 = new Label();
-            this.optionDropDownControl3 = new OptionDropDownControl();
+            this.optDeleteRepeatField = new OptionDropDownControl();
             this.btnDeleteRepeat = new Button();
             this.btnClose = new Button();
             this.SuspendLayout();
             this.msgFormHeaderControl1.Title = "替换内容与删除重复";
             this.msgFormHeaderControl1.CloseClick += new System.EventHandler(this.picClose_Click);
-            this.optionDropDownControl1.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
-            this.optionDropDownControl3.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
-            this.optionDropDownControl2.SetDatas(new object[] { new BindingItem("0", "替换查找到的内容"), new BindingItem("1", "替换整个字段") }, "ChinaName", "DbFieldName");
+            this.optReplaceField.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
+            this.optDeleteRepeatField.SetDatas(DataOperator.GetMatchFields(), "ChinaName", "DbFieldName");
+            this.optReplaceMethod.SetDatas(new object[] { new BindingItem("0", "替换查找到的内容"), new BindingItem("1", "替换整个字段") }, "ChinaName", "DbFieldName");
             this.groupBox1.Text = "替换内容";
             this.groupBox1.Location = new Point(10, 38);
             this.groupBox1.Size = new Size(330, 190);
-            this.AddRow(this.groupBox1, this.label1, "替换字段", this.optionDropDownControl1, 22);
-            this.AddRow(this.groupBox1, this.label2, "替换方式", this.optionDropDownControl2, 52);
+            this.AddRow(this.groupBox1, this.label1, "替换字段", this.optReplaceField, 22);
+            this.AddRow(this.groupBox1, this.label2, "替换方式", this.optReplaceMethod, 52);
             this.AddRow(this.groupBox1, this.label3, "查找内容", this.txtFind, 82);
             this.AddRow(this.groupBox1, this.label4, "替换为", this.txtTarget, 112);
             this.btnReplace.Location = new Point(90, 148);
             this.btnReplace.Size = new Size(100, 28);
             this.btnReplace.Text = "替换";
             this.btnReplace.Click += new System.EventHandler(this.btnReplace_Click);
-            this.button2.Location = new Point(210, 148);
-            this.button2.Size = new Size(100, 28);
-            this.button2.Text = "取消";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnCancel.Location = new Point(210, 148);
+            this.btnCancel.Size = new Size(100, 28);
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             this.groupBox1.Controls.Add(this.btnReplace);
-            this.groupBox1.Controls.Add(this.button2);
+            this.groupBox1.Controls.Add(this.btnCancel);
             this.groupBox2.Text = "删除重复";
             this.groupBox2.Location = new Point(10, 236);
             this.groupBox2.Size = new Size(330, 100);
-            this.AddRow(this.groupBox2, this.label10, "重复字段", this.optionDropDownControl3, 22);
+            this.AddRow(this.groupBox2, this.label10, "重复字段", this.optDeleteRepeatField, 22);
             this.btnDeleteRepeat.Location = new Point(90, 58);
             this.btnDeleteRepeat.Size = new Size(100, 28);
             this.btnDeleteRepeat.Text = "删除重复";

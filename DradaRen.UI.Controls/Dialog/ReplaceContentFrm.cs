@@ -15,9 +15,9 @@ namespace DradaRen.UI.Controls.Dialog
     public partial class ReplaceContentFrm : Form
     {
         private System.ComponentModel.IContainer components;
-        private OptionDropDownControl optionDropDownControl1;
+        private OptionDropDownControl optReplaceField;
         private Label label1;
-        private OptionDropDownControl optionDropDownControl2;
+        private OptionDropDownControl optReplaceMethod;
         private Label label2;
         private Label label3;
         private TextBox txtFind;
@@ -29,7 +29,7 @@ namespace DradaRen.UI.Controls.Dialog
         private Label label8;
         private Label label9;
         private myPanel myPanel1;
-        private OptionDropDownControl optionDropDownControl3;
+        private OptionDropDownControl optDeleteRepeatField;
         private Label label10;
         private Button btnDeleteRepeat;
         private GroupBox groupBox1;
@@ -104,7 +104,7 @@ namespace DradaRen.UI.Controls.Dialog
         /// Third cancel path: like the other two, it only sets DialogResult, so the result
         /// properties keep whatever values they already held.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
         }
@@ -114,8 +114,8 @@ namespace DradaRen.UI.Controls.Dialog
         /// </summary>
         private void btnReplace_Click(object sender, EventArgs e)
         {
-            this.replaceField = (string)this.optionDropDownControl1.EditValue;
-            this.replaceMethod = Convert.ToInt32(this.optionDropDownControl2.EditValue);
+            this.replaceField = (string)this.optReplaceField.EditValue;
+            this.replaceMethod = Convert.ToInt32(this.optReplaceMethod.EditValue);
             this.find = this.txtFind.Text;
             this.target = this.txtTarget.Text;
             this.activeType = 0;
@@ -127,7 +127,7 @@ namespace DradaRen.UI.Controls.Dialog
         /// </summary>
         private void btnDeleteRepeat_Click(object sender, EventArgs e)
         {
-            this.deleteRepeatField = (string)this.optionDropDownControl3.EditValue;
+            this.deleteRepeatField = (string)this.optDeleteRepeatField.EditValue;
             this.activeType = 1;
             this.DialogResult = DialogResult.OK;
         }

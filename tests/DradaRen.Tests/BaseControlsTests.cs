@@ -73,7 +73,7 @@ namespace DradaRen.Tests
                 HeaderClose(form);
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 form.DialogResult = DialogResult.None;
-                Fields.Get<Button>(form, "button5").PerformClick();
+                Fields.Get<Button>(form, "btnCancel").PerformClick();
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 Assert.Null(form.Option);
             }
@@ -128,16 +128,16 @@ namespace DradaRen.Tests
             {
                 HeaderClose(form);
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
-                foreach (string name in new[] { "button2", "btnClose" })
+                foreach (string name in new[] { "btnCancel", "btnClose" })
                 {
                     form.DialogResult = DialogResult.None;
                     Fields.Get<Button>(form, name).PerformClick();
                     Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 }
 
-                OptionDropDownControl field = Fields.Get<OptionDropDownControl>(form, "optionDropDownControl1");
+                OptionDropDownControl field = Fields.Get<OptionDropDownControl>(form, "optReplaceField");
                 Choose(field, 2);
-                Choose(Fields.Get<OptionDropDownControl>(form, "optionDropDownControl2"), 1);
+                Choose(Fields.Get<OptionDropDownControl>(form, "optReplaceMethod"), 1);
                 Fields.Get<TextBox>(form, "txtFind").Text = "-";
                 Fields.Get<TextBox>(form, "txtTarget").Text = "";
                 form.DialogResult = DialogResult.None;
@@ -149,7 +149,7 @@ namespace DradaRen.Tests
                 Assert.Equal("", form.Target);
                 Assert.Equal(0, form.ActiveType);
 
-                Choose(Fields.Get<OptionDropDownControl>(form, "optionDropDownControl3"), 0);
+                Choose(Fields.Get<OptionDropDownControl>(form, "optDeleteRepeatField"), 0);
                 form.DialogResult = DialogResult.None;
                 Fields.Get<Button>(form, "btnDeleteRepeat").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);

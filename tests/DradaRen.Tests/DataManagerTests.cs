@@ -274,7 +274,7 @@ namespace DradaRen.Tests
             WhenShown<ReplaceContentFrm>(frm =>
             {
                 Type t = typeof(ReplaceContentFrm);
-                foreach (var pick in new[] { Tuple.Create("optionDropDownControl1", (object)field), Tuple.Create("optionDropDownControl2", (object)method), Tuple.Create("optionDropDownControl3", (object)field) })
+                foreach (var pick in new[] { Tuple.Create("optReplaceField", (object)field), Tuple.Create("optReplaceMethod", (object)method), Tuple.Create("optDeleteRepeatField", (object)field) })
                     SetField(t.GetField(pick.Item1, Private).GetValue(frm), typeof(MyDownButtonBase), "editValue", pick.Item2);
                 ((TextBox)t.GetField("txtFind", Private).GetValue(frm)).Text = find;
                 ((TextBox)t.GetField("txtTarget", Private).GetValue(frm)).Text = target;
