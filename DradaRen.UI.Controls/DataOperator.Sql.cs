@@ -169,12 +169,12 @@ namespace DradaRen.UI.Controls
         #region 修改
 
         /// <summary>
-        /// 格式化号码字段，去除“-”“ ”；byGroup为true时taskID是组编号（CompGroupID）
+        /// 格式化号码字段，去除“-”“ ”；byGroup为true时id是组编号（CompGroupID）
         /// </summary>
-        public static void FormatNumber(string fieldName, Guid taskID, bool byGroup)
+        public static void FormatNumber(string fieldName, Guid id, bool byGroup)
         {
             TaskManager.Db.ExecuteNonQuery("UPDATE " + TaskManager.DefaultDataTableName + " SET " + fieldName + " = REPLACE(REPLACE("
-                + fieldName + ", ?, ?), ?, ?)" + BuildWhere(taskID, byGroup, null, new List<object>()), "-", "", " ", "", taskID);
+                + fieldName + ", ?, ?), ?, ?)" + BuildWhere(id, byGroup, null, new List<object>()), "-", "", " ", "", id);
         }
 
         /// <summary>

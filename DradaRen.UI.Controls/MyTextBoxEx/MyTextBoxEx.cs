@@ -17,7 +17,7 @@ namespace DradaRen.UI.Controls.MyTextBoxEx
         private System.ComponentModel.IContainer components;
         private TextBox textBox1;
         private Button button1;
-        private Color boundColor;
+        private Color borderColor;
 
         private string defaultText;
         private Color noFocusColor;
@@ -56,7 +56,7 @@ namespace DradaRen.UI.Controls.MyTextBoxEx
         {
             get
             {
-                return boundColor;
+                return borderColor;
             }
         }
         public override Color BackColor
