@@ -17,13 +17,13 @@ namespace DradaRen.UI.Controls.TaskCreate
     {
         private System.ComponentModel.IContainer components;
         private myPanel myPanel1;
-        private Label label2;
+        private Label labTitle;
         private myPanel myPanel2;
         private myPanel myPanel3;
         private Button button1;
-        private Button btnLastPage;
+        private Button btnOK;
         private PictureBox pictureBox1;
-        private Label label3;
+        private Label labMsg;
         private MsgFormHeaderControl msgFormHeaderControl1;
 
         public MsgForm()
@@ -48,7 +48,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             Close();
         }
-        private void btnLastPage_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -57,13 +57,13 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             get
             {
-                // Message has a getter and a setter over label3's text, while Title only reads
-                // label2, so callers can change the message but not the header.
-                return label3.Text;
+                // Message has a getter and a setter over labMsg's text, while Title only reads
+                // labTitle, so callers can change the message but not the header.
+                return labMsg.Text;
             }
             set
             {
-                label3.Text = value;
+                labMsg.Text = value;
             }
         }
 
@@ -71,7 +71,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             get
             {
-                return label2.Text;
+                return labTitle.Text;
             }
         }
     }

@@ -202,7 +202,7 @@ namespace DradaRen.Tests
         public void MessageDialogs_TheirButtonsClose()
         {
             MsgForm msg = Shown(new MsgForm());
-            Fields.Get<Button>(msg, "btnLastPage").PerformClick();
+            Fields.Get<Button>(msg, "btnOK").PerformClick();
             Assert.True(msg.IsDisposed);
             msg = Shown(new MsgForm());
             HeaderClose(msg);
