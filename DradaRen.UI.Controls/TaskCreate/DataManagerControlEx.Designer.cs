@@ -117,8 +117,8 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.tsmExportExcel, this.toolStripSeparator2, this.tsmExportMobile,
                 this.tsmExportFax, this.tsmExportEmail, this.tsmExportQQ, this.toolStripSeparator1, this.综合导出ToolStripMenuItem });
             this.TsmFormatMobile = new ToolStripMenuItem("手机", null, this.TsmFormatMobile_Click);
-            this.TsmPhoneFax = new ToolStripMenuItem("传真", null, this.TsmPhoneFax_Click);
-            this.tsmFormatPhone = new ToolStripMenuItem("格式化号码", null, this.TsmFormatMobile, this.TsmPhoneFax);
+            this.TsmFormatFax = new ToolStripMenuItem("传真", null, this.TsmFormatFax_Click);
+            this.tsmFormatPhone = new ToolStripMenuItem("格式化号码", null, this.TsmFormatMobile, this.TsmFormatFax);
             this.tsmFormatEmail = new ToolStripMenuItem("格式化邮箱", null, this.tsmFormatEmail_Click);
             this.tsmFormatUrl = new ToolStripMenuItem("格式化网址", null, this.tsmFormatUrl_Click);
             this.tsmFormatZip = new ToolStripMenuItem("格式化邮编", null, this.tsmFormatZip_Click);
@@ -135,14 +135,14 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.btnExport.Click += this.btnMenu_Click;
             this.btnExport.Paint += (s, e) => { e.Graphics.DrawRectangle(Pens.Gray, 0, 0, 59, 23); TextRenderer.DrawText(e.Graphics, "导出 ▼", this.Font, new Rectangle(0, 0, 60, 24), Color.Black); };
             this.btnExportSet = NewButton("综合导出", 80, this.btnExportSet_Click);
-            this.button1 = NewButton("格式化 ▼", 80, this.btnMenu_Click);
-            this.button1.Tag = this.contextMenuStrip2;
-            this.button4 = NewButton("删除 ▼", 70, this.btnMenu_Click);
-            this.button4.Tag = this.contextMenuStrip3;
-            this.button5 = NewButton("替换/删除重复", 110, this.button5_Click);
+            this.btnFormat = NewButton("格式化 ▼", 80, this.btnMenu_Click);
+            this.btnFormat.Tag = this.contextMenuStrip2;
+            this.btnDelete = NewButton("删除 ▼", 70, this.btnMenu_Click);
+            this.btnDelete.Tag = this.contextMenuStrip3;
+            this.btnReplace = NewButton("替换/删除重复", 110, this.btnReplace_Click);
             this.myPanel1.Dock = DockStyle.Top;
             this.myPanel1.Height = 34;
-            AddRow(this.myPanel1, this.txtFilteWord, this.btnExport, this.btnExportSet, this.button1, this.button4, this.button5);
+            AddRow(this.myPanel1, this.txtFilteWord, this.btnExport, this.btnExportSet, this.btnFormat, this.btnDelete, this.btnReplace);
             // 筛选按钮：字段不为空
             this.chkHasMobile = NewCheck("有手机", "CompMobilePhone");
             this.chkHasPhone = NewCheck("有电话", "CompPhone");

@@ -106,11 +106,11 @@ namespace DradaRen.UI.Controls.TaskCreate {
             loadDataWorker_RunWorkerCompleted( sender, e );
         }
         /// <summary>
-        /// The menu item's name mentions Phone, but it formats the "CompFax" field. The string is
+        /// Formats the "CompFax" field. The string is
         /// passed to FormatNumber exactly as written and is not checked here, so its spelling and
         /// case must match the record field name.
         /// </summary>
-        private void TsmPhoneFax_Click( object sender, EventArgs e ) {
+        private void TsmFormatFax_Click( object sender, EventArgs e ) {
             FormatNumber( "CompFax" );
         }
 
@@ -244,12 +244,12 @@ namespace DradaRen.UI.Controls.TaskCreate {
         private System.Windows.Forms.Label label2;
         private myPanel pnlOtherFilter;
         private myPanel myPanel3;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnFormat;
+        private System.Windows.Forms.Button btnReplace;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem tsmFormatPhone;
-        private System.Windows.Forms.ToolStripMenuItem TsmPhoneFax;
+        private System.Windows.Forms.ToolStripMenuItem TsmFormatFax;
         private System.Windows.Forms.ToolStripMenuItem TsmFormatMobile;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip3;
         private System.Windows.Forms.ToolStripMenuItem tsmDeleteSelected;

@@ -177,7 +177,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         /// <summary>
         /// 打开替换内容窗口，按其结果替换内容或删除重复记录
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void btnReplace_Click(object sender, EventArgs e)
         {
             using (ReplaceContentFrm frm = new ReplaceContentFrm())
             {

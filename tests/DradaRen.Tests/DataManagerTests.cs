@@ -280,7 +280,7 @@ namespace DradaRen.Tests
                 ((TextBox)t.GetField("txtTarget", Private).GetValue(frm)).Text = target;
                 ((Button)t.GetField(button, Private).GetValue(frm)).PerformClick();
             });
-            Click("button5");
+            Click("btnReplace");
         }
 
         [Fact]
