@@ -67,7 +67,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.contain2.Visible = false;
             this.contain2.ContainControls.Add(this.exportCtl);
             this.contain2.CurrentCtl = this.exportCtl;
-            this.contain2.HideContainer += this.contain_HideContainer2;
+            this.contain2.HideContainer += this.contain2_HideContainer;
 
             this.updateManager.BeginUpdate += this.updateManager_BeginUpdate;
             this.updateManager.EndUpdate += this.updateManager_EndUpdate;

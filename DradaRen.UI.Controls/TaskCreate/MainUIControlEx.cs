@@ -204,7 +204,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         }
 
 
-        private void contain_HideContainer2(object sender, System.EventArgs e)
+        private void contain2_HideContainer(object sender, System.EventArgs e)
         {
             GradualHideControl2();
         }

@@ -48,12 +48,12 @@ namespace DradaRen.UI.Controls.TaskCreate
         {
             InitializeComponent();
             // Fax and QQ share the public oddSearchType_EditValueChanged handler, and e-mail uses
-            // checkBox1_CheckedChanged, but every path ends in FilterSites.
+            // chkHasEmail_CheckedChanged, but every path ends in FilterSites.
             chkHasCompany.CheckedChanged += this.chkHasCompany_CheckedChanged;
             chkHasProvince.CheckedChanged += this.chkHasProvince_CheckedChanged;
             chkHasCity.CheckedChanged += this.chkHasCity_CheckedChanged;
             chkHasMobile.CheckedChanged += this.chkHasMobile_CheckedChanged;
-            chkHasEmail.CheckedChanged += this.checkBox1_CheckedChanged;
+            chkHasEmail.CheckedChanged += this.chkHasEmail_CheckedChanged;
             chkHasFax.CheckedChanged += this.oddSearchType_EditValueChanged;
             chkHasQQ.CheckedChanged += this.oddSearchType_EditValueChanged;
             //客户端选择事件监听
@@ -80,7 +80,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.FilterSites();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkHasEmail_CheckedChanged(object sender, EventArgs e)
         {
             FilterSites();
         }

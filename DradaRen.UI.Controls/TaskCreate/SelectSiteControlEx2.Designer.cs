@@ -40,7 +40,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             this.chkHasProvince.CheckedChanged += this.chkHasProvince_CheckedChanged;
             this.chkHasCity.CheckedChanged += this.chkHasCity_CheckedChanged;
             this.chkHasMobile.CheckedChanged += this.chkHasMobile_CheckedChanged;
-            this.chkHasEmail.CheckedChanged += this.checkBox1_CheckedChanged;
+            this.chkHasEmail.CheckedChanged += this.chkHasEmail_CheckedChanged;
             this.chkHasFax.CheckedChanged += this.oddSearchType_EditValueChanged;
             this.chkHasQQ.CheckedChanged += this.oddSearchType_EditValueChanged;
             this.myTextBoxEx1.TextChanged += (sender, e) => this.siteListControl1.Search(e.Text);

@@ -113,7 +113,7 @@ namespace DradaRen.UI.Controls.TaskCreate
             FilterSites();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkHasEmail_CheckedChanged(object sender, EventArgs e)
         {
             FilterSites();
         }

@@ -613,7 +613,7 @@ namespace DradaRen.UI.Controls.TaskCreate
         }
 
         /// <summary>
-        /// 绘制一个任务项：标题、创建时间、记录数、运行状态和命令按钮（图片缺失时画占位框）
+        /// 绘制一个任务项：标题、创建时间、记录数、运行状态和命令按钮
         /// </summary>
         void PaintItem(Graphics g, ManagerTaskItem item, Rectangle rect)
         {
